@@ -1,0 +1,12 @@
+namespace Pellenex.MassMotion {
+
+/// <summary>
+/// ALL is 0, ANY 1 and NONE 2, by position.
+/// </summary>
+public enum LogicQuantifier {
+  ALL = 0,
+  ANY,
+  NONE
+}
+
+}
