@@ -161,6 +161,13 @@ public class Map : global::System.IDisposable {
     return ret;
   }
 
+  public virtual Map3d AsMap3d() {
+    global::System.IntPtr cPtr = massmotionPINVOKE.Map_AsMap3d(swigCPtr);
+    Map3d ret = (cPtr == global::System.IntPtr.Zero) ? null : new Map3d(cPtr, true);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 public class Map2d : Map {

@@ -13,10 +13,10 @@ public partial class Project : global::System.IDisposable {
   public List<MaximumProximityMapQuery> GetMaximumProximityMapQueries() {
     // r holds a native pointer array and its element count. Neither is read until the
     // pending-exception check below has passed.
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetMaximumProximityMapQueries(swigCPtr);
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetMaximumProximityMapQueries(swigCPtr);
     // A native failure is raised here, before r.items is read, so no result is copied after an
     // error.
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     // Resizing a null array allocates a new one with exactly r.size slots. A size of zero gives an
     // empty array and so an empty list. A negative size makes Array.Resize throw
@@ -36,13 +36,13 @@ public partial class Project : global::System.IDisposable {
   /// </summary>
   public NonZeroAverageDensityMapQuery GetNonZeroAverageDensityMapQuery(GlobalId globalId) {
     // The identifier is passed across as the handle that GlobalId.getCPtr gives.
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetNonZeroAverageDensityMapQuery__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetNonZeroAverageDensityMapQuery__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     // A zero pointer from the engine means no match. It becomes null here rather than a wrapper
     // around a zero handle.
     NonZeroAverageDensityMapQuery ret = (cPtr == IntPtr.Zero) ? null : new NonZeroAverageDensityMapQuery(cPtr, true);
     // This check runs after the wrapper is built, so a native error still surfaces as an exception
     // and ret is not returned.
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -53,9 +53,9 @@ public partial class Project : global::System.IDisposable {
   public NonZeroAverageDensityMapQuery GetNonZeroAverageDensityMapQuery(string name) {
     // The name crosses into native code inside a SizedArray, the same type the list methods read
     // their results from.
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetNonZeroAverageDensityMapQuery__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetNonZeroAverageDensityMapQuery__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     NonZeroAverageDensityMapQuery ret = (cPtr == IntPtr.Zero) ? null : new NonZeroAverageDensityMapQuery(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -64,8 +64,8 @@ public partial class Project : global::System.IDisposable {
   /// never null.
   /// </summary>
   public List<NonZeroAverageDensityMapQuery> GetNonZeroAverageDensityMapQueries() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetNonZeroAverageDensityMapQueries(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetNonZeroAverageDensityMapQueries(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -77,22 +77,22 @@ public partial class Project : global::System.IDisposable {
   /// by name, and the full list. Lookups return null on no match and the list is new on each call.
   /// </summary>
   public Visual GetVisual(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetVisual__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetVisual__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     Visual ret = (cPtr == IntPtr.Zero) ? null : new Visual(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Visual GetVisual(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetVisual__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetVisual__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     Visual ret = (cPtr == IntPtr.Zero) ? null : new Visual(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<Visual> GetVisuals() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetVisuals(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetVisuals(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -104,22 +104,22 @@ public partial class Project : global::System.IDisposable {
   /// all journeys.
   /// </summary>
   public Journey GetJourney(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetJourney__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetJourney__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     Journey ret = (cPtr == IntPtr.Zero) ? null : new Journey(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Journey GetJourney(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetJourney__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetJourney__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     Journey ret = (cPtr == IntPtr.Zero) ? null : new Journey(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<Journey> GetJourneys() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetJourneys(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetJourneys(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -131,22 +131,22 @@ public partial class Project : global::System.IDisposable {
   /// all evacuations.
   /// </summary>
   public Evacuation GetEvacuation(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetEvacuation__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetEvacuation__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     Evacuation ret = (cPtr == IntPtr.Zero) ? null : new Evacuation(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Evacuation GetEvacuation(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetEvacuation__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetEvacuation__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     Evacuation ret = (cPtr == IntPtr.Zero) ? null : new Evacuation(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<Evacuation> GetEvacuations() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetEvacuations(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetEvacuations(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -158,22 +158,22 @@ public partial class Project : global::System.IDisposable {
   /// of them.
   /// </summary>
   public ServerSummaryTableQuery GetServerSummaryTableQuery(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetServerSummaryTableQuery__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetServerSummaryTableQuery__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     ServerSummaryTableQuery ret = (cPtr == IntPtr.Zero) ? null : new ServerSummaryTableQuery(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ServerSummaryTableQuery GetServerSummaryTableQuery(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetServerSummaryTableQuery__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetServerSummaryTableQuery__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     ServerSummaryTableQuery ret = (cPtr == IntPtr.Zero) ? null : new ServerSummaryTableQuery(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<ServerSummaryTableQuery> GetServerSummaryTableQueries() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetServerSummaryTableQueries(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetServerSummaryTableQueries(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -184,22 +184,22 @@ public partial class Project : global::System.IDisposable {
   /// Circulate objects follow the same pattern: null on no match, and a new list for all of them.
   /// </summary>
   public Circulate GetCirculate(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetCirculate__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetCirculate__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     Circulate ret = (cPtr == IntPtr.Zero) ? null : new Circulate(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Circulate GetCirculate(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetCirculate__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetCirculate__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     Circulate ret = (cPtr == IntPtr.Zero) ? null : new Circulate(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<Circulate> GetCirculates() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetCirculates(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetCirculates(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -210,22 +210,22 @@ public partial class Project : global::System.IDisposable {
   /// Agent test objects follow the same pattern: null on no match, and a new list for all of them.
   /// </summary>
   public AgentTestObject GetAgentTestObject(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetAgentTestObject__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetAgentTestObject__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     AgentTestObject ret = (cPtr == IntPtr.Zero) ? null : new AgentTestObject(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public AgentTestObject GetAgentTestObject(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetAgentTestObject__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetAgentTestObject__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     AgentTestObject ret = (cPtr == IntPtr.Zero) ? null : new AgentTestObject(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<AgentTestObject> GetAgentTestObjects() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetAgentTestObjects(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetAgentTestObjects(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -237,22 +237,22 @@ public partial class Project : global::System.IDisposable {
   /// them.
   /// </summary>
   public AgentActionObject GetAgentActionObject(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetAgentActionObject__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetAgentActionObject__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     AgentActionObject ret = (cPtr == IntPtr.Zero) ? null : new AgentActionObject(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public AgentActionObject GetAgentActionObject(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetAgentActionObject__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetAgentActionObject__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     AgentActionObject ret = (cPtr == IntPtr.Zero) ? null : new AgentActionObject(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<AgentActionObject> GetAgentActionObjects() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetAgentActionObjects(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetAgentActionObjects(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -264,22 +264,22 @@ public partial class Project : global::System.IDisposable {
   /// them.
   /// </summary>
   public AgentFilterObject GetAgentFilterObject(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetAgentFilterObject__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetAgentFilterObject__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     AgentFilterObject ret = (cPtr == IntPtr.Zero) ? null : new AgentFilterObject(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public AgentFilterObject GetAgentFilterObject(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetAgentFilterObject__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetAgentFilterObject__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     AgentFilterObject ret = (cPtr == IntPtr.Zero) ? null : new AgentFilterObject(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
   
   public List<AgentFilterObject> GetAgentFilterObjects() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetAgentFilterObjects(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetAgentFilterObjects(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -290,22 +290,22 @@ public partial class Project : global::System.IDisposable {
   /// Cordons follow the same pattern: null on no match, and a new list for all of them.
   /// </summary>
   public Cordon GetCordon(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetCordon__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetCordon__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     Cordon ret = (cPtr == IntPtr.Zero) ? null : new Cordon(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Cordon GetCordon(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetCordon__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetCordon__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     Cordon ret = (cPtr == IntPtr.Zero) ? null : new Cordon(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<Cordon> GetCordons() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetCordons(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetCordons(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -316,22 +316,22 @@ public partial class Project : global::System.IDisposable {
   /// Wait spaces follow the same pattern: null on no match, and a new list for all of them.
   /// </summary>
   public WaitSpace GetWaitSpace(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetWaitSpace__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetWaitSpace__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     WaitSpace ret = (cPtr == IntPtr.Zero) ? null : new WaitSpace(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public WaitSpace GetWaitSpace(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetWaitSpace__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetWaitSpace__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     WaitSpace ret = (cPtr == IntPtr.Zero) ? null : new WaitSpace(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<WaitSpace> GetWaitSpaces() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetWaitSpaces(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetWaitSpaces(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -342,22 +342,22 @@ public partial class Project : global::System.IDisposable {
   /// Timetables follow the same pattern: null on no match, and a new list for all of them.
   /// </summary>
   public Timetable GetTimetable(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetTimetable__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetTimetable__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     Timetable ret = (cPtr == IntPtr.Zero) ? null : new Timetable(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Timetable GetTimetable(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetTimetable__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetTimetable__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     Timetable ret = (cPtr == IntPtr.Zero) ? null : new Timetable(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<Timetable> GetTimetables() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetTimetables(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetTimetables(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -368,22 +368,22 @@ public partial class Project : global::System.IDisposable {
   /// Billboards follow the same pattern: null on no match, and a new list for all of them.
   /// </summary>
   public Billboard GetBillboard(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetBillboard__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetBillboard__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     Billboard ret = (cPtr == IntPtr.Zero) ? null : new Billboard(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Billboard GetBillboard(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetBillboard__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetBillboard__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     Billboard ret = (cPtr == IntPtr.Zero) ? null : new Billboard(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<Billboard> GetBillboards() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetBillboards(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetBillboards(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -395,9 +395,9 @@ public partial class Project : global::System.IDisposable {
   /// the perimeter methods. It returns null when no route bank has the identifier.
   /// </summary>
   public RouteBank GetRouteBank(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetRouteBank__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetRouteBank__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     RouteBank ret = (cPtr == IntPtr.Zero) ? null : new RouteBank(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -405,22 +405,22 @@ public partial class Project : global::System.IDisposable {
   /// Transforms follow the same pattern: null on no match, and a new list for all of them.
   /// </summary>
   public Transform GetTransform(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetTransform__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetTransform__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     Transform ret = (cPtr == IntPtr.Zero) ? null : new Transform(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Transform GetTransform(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetTransform__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetTransform__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     Transform ret = (cPtr == IntPtr.Zero) ? null : new Transform(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<Transform> GetTransforms() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetTransforms(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetTransforms(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -431,22 +431,22 @@ public partial class Project : global::System.IDisposable {
   /// Perimeters follow the same pattern: null on no match, and a new list for all of them.
   /// </summary>
   public Perimeter GetPerimeter(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetPerimeter__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetPerimeter__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     Perimeter ret = (cPtr == IntPtr.Zero) ? null : new Perimeter(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Perimeter GetPerimeter(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetPerimeter__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetPerimeter__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     Perimeter ret = (cPtr == IntPtr.Zero) ? null : new Perimeter(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<Perimeter> GetPerimeters() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetPerimeters(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetPerimeters(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -458,9 +458,9 @@ public partial class Project : global::System.IDisposable {
   /// when no route bank has this name.
   /// </summary>
   public RouteBank GetRouteBank(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetRouteBank__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetRouteBank__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     RouteBank ret = (cPtr == IntPtr.Zero) ? null : new RouteBank(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -468,8 +468,8 @@ public partial class Project : global::System.IDisposable {
   /// Lists all route banks in a new list. The list is empty, not null, when the project has none.
   /// </summary>
   public List<RouteBank> GetRouteBanks() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetRouteBanks(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetRouteBanks(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
@@ -481,22 +481,22 @@ public partial class Project : global::System.IDisposable {
   /// list for all of them.
   /// </summary>
   public AgentElevatorTripTimeTableQuery GetAgentElevatorTripTimeTableQuery(GlobalId globalId) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetAgentElevatorTripTimeTableQuery__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetAgentElevatorTripTimeTableQuery__SWIG_0(swigCPtr, GlobalId.getCPtr(globalId));
     AgentElevatorTripTimeTableQuery ret = (cPtr == IntPtr.Zero) ? null : new AgentElevatorTripTimeTableQuery(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public AgentElevatorTripTimeTableQuery GetAgentElevatorTripTimeTableQuery(string name) {
-    IntPtr cPtr = global::massmotionPINVOKE.Project_GetAgentElevatorTripTimeTableQuery__SWIG_1(swigCPtr, new global::massmotionPINVOKE.SizedArray(name));
+    IntPtr cPtr = massmotionPINVOKE.Project_GetAgentElevatorTripTimeTableQuery__SWIG_1(swigCPtr, new massmotionPINVOKE.SizedArray(name));
     AgentElevatorTripTimeTableQuery ret = (cPtr == IntPtr.Zero) ? null : new AgentElevatorTripTimeTableQuery(cPtr, true);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public List<AgentElevatorTripTimeTableQuery> GetAgentElevatorTripTimeTableQueries() {
-    global::massmotionPINVOKE.SizedArray r =global::massmotionPINVOKE.Project_GetAgentElevatorTripTimeTableQueries(swigCPtr);
-    if (global::massmotionPINVOKE.SWIGPendingException.Pending) throw global::massmotionPINVOKE.SWIGPendingException.Retrieve();
+    massmotionPINVOKE.SizedArray r =massmotionPINVOKE.Project_GetAgentElevatorTripTimeTableQueries(swigCPtr);
+    if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     IntPtr[] arr = null;
     Array.Resize<IntPtr>(ref arr, r.size);
     Marshal.Copy(r.items, arr, 0, r.size);
