@@ -1,0 +1,29 @@
+using Pellenex.MassMotion;
+using Xunit;
+
+public class BehaviourTests {
+  [Fact]
+  public void CompositeFilterKeepsItsChildrenAndClonesAsItsKind() {
+    var filter = new AllOfFilter(new AllAgentsFilter(), AgentFilter.InArea(GlobalId.Generate()));
+    var children = filter.GetChildFilters();
+    Assert.Equal(new[] { AgentFilterTypeId.ALL_AGENTS, AgentFilterTypeId.IN_AREA }, children.Select(c => c.GetAgentFilterTypeId()));
+    Assert.IsType<AllOfFilter>(filter.Clone());
+  }
+
+  [Fact]
+  public void DistributionsAndArrivalsKeepTheirArguments() {
+    var normal = new NormalDistribution(0, 10, 5, 2);
+    Assert.Equal(5, normal.GetMu());
+    Assert.Equal(2, normal.GetSigma());
+    var arrival = PopulationArrival.CreateEvenlySpaced(60);
+    Assert.Equal(PopulationArrivalTypeId.ARRIVAL_EVENLY_SPACED, arrival.GetPopulationArrivalTypeId());
+    Assert.Equal(60, arrival.GetPopulationArrivalDurationInSeconds());
+  }
+
+  [Fact]
+  public void TallyOfTalliesGivesThemBack() {
+    var sum = new AddTally(new VariableTally(1), new VariableTally(2));
+    Assert.Equal(TallyTypeId.ADD, sum.GetTallyTypeId());
+    Assert.Equal(2, sum.GetChildTallies().Count);
+  }
+}
