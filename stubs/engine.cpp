@@ -75,8 +75,8 @@ static std::string lower(std::string s) {
   return s;
 }
 
-static bool ends_with(const std::string& s, const std::string& t) { return s.size() >= t.size() && s.compare(s.size() - t.size(), t.size(), t) == 0; }
-static bool starts_with(const std::string& s, const std::string& t) { return s.compare(0, t.size(), t) == 0; }
+bool ends_with(const std::string& s, const std::string& t) { return s.size() >= t.size() && s.compare(s.size() - t.size(), t.size(), t) == 0; }
+bool starts_with(const std::string& s, const std::string& t) { return s.compare(0, t.size(), t) == 0; }
 
 // A property name without its plural ending, so that SetItems, AddItem and GetItemCount meet.
 static std::string stem(const std::string& s) {
@@ -140,7 +140,7 @@ void Obj::erase(const std::string& name) { props.erase(canon(name)); }
 ObjPtr make(const std::string& cls) { return std::make_shared<Obj>(cls); }
 
 // Project-held objects keep their identity in a copy; values are copied whole.
-static bool entity(const ObjPtr& o) { return is_a(o->cls, "SimObject") || o->cls == "Project" || o->cls == "Simulation" || o->cls == "Database"; }
+bool entity(const ObjPtr& o) { return is_a(o->cls, "SimObject") || o->cls == "Project" || o->cls == "Simulation" || o->cls == "Database"; }
 
 static Value copy_value(const Value& v) {
   if (v.k == Value::OBJ && !entity(v.o)) return Value(copy(v.o));
@@ -380,7 +380,8 @@ Value generic(Call& c, const ObjPtr& t) {
   }
   if (verb == "Add") {
     auto l = t->list(p);
-    l.push_back(a.at(0));
+    if (a.at(0).k == Value::LIST && stem(p) != p) l.insert(l.end(), a[0].l.begin(), a[0].l.end());
+    else l.push_back(a[0]);
     t->set(p, Value(l));
     if (a.size() > 1) t->set(key_of(p, a, 0, 1), a.size() == 2 ? a[1] : Value(std::vector<Value>(a.begin() + 1, a.end())));
     return true;
@@ -485,6 +486,8 @@ Value call(int index, std::initializer_list<Value> args) {
     if (e.self) {
       c.self = resolve(it->h);
       if (!c.self) fail(std::string(e.name) + ": the object is null");
+      ObjPtr project = c.self->owner.lock();
+      if (c.self->closed || (project && project->closed)) fail(std::string(e.name) + ": the project is closed");
       ++it;
     }
     for (size_t n = 0; it != args.end(); ++it, ++n) {
@@ -502,7 +505,7 @@ Value call(int index, std::initializer_list<Value> args) {
     }
     Value r = dispatch(c);
     if (e.ret == 'P' && r.k == Value::LIST) r = r.l.empty() ? Value() : r.l[0];
-    if (e.ret == 'P' && r.none() && !e.nullable && *e.retcls) r = Value(make(e.retcls));
+    if (e.ret == 'P' && r.none() && !e.nullable && *e.retcls && c.method != "SWIGSmartPtrUpcast") r = Value(make(e.retcls));
     return r;
   } catch (const std::exception& ex) {
     if (exception_callback) exception_callback(ex.what());

@@ -57,6 +57,8 @@ struct Value {
 
 struct Obj {
   std::string cls, kind;
+  std::weak_ptr<Obj> owner;  // the project that holds this object
+  bool closed = false;       // a closed project
   std::map<std::string, std::pair<std::string, Value>> props;  // canonical key -> (name, value)
   explicit Obj(const std::string& c) : cls(c) {}
   bool has(const std::string& name) const;
@@ -97,6 +99,9 @@ bool same(const Value& a, const Value& b);
 Value generic(Call& c, const ObjPtr& target);
 Value construct(const std::string& cls, Call& c);
 ObjPtr singleton(const std::string& cls);
+bool entity(const ObjPtr& o);
+bool starts_with(const std::string& s, const std::string& t);
+bool ends_with(const std::string& s, const std::string& t);
 ObjPtr new_id();
 int enum_value(const std::string& en, const std::string& member);
 int type_id(const ObjPtr& o, const std::string& en);
@@ -112,6 +117,11 @@ struct V3 {
   V3 unit() const { double l = len(); return l > 0 ? *this * (1 / l) : V3(); }
 };
 V3 v3(const ObjPtr& o);
+Value translated(const ObjPtr& g, const V3& d);
+Value scaled(const ObjPtr& g, const V3& point, double scale);
+Value rotated(const ObjPtr& g, const ObjPtr& axis, double angle);
+std::vector<V3> geometry_points(const ObjPtr& g);
+std::vector<int> geometry_faces(const ObjPtr& g);
 ObjPtr vec3(const V3& v);
 ObjPtr box(const V3& lo, const V3& hi);
 

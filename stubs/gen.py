@@ -27,7 +27,7 @@ for ret, name, params in re.findall(r'EntryPoint="CSharp_\w+"\)\]\s*public stati
 # Class tree and enums.
 bases = {}
 for text in texts.values():
-    for cls, base in re.findall(r'\bclass\s+(\w+)\s*(?::\s*([\w.:]+))?', text):
+    for cls, base in re.findall(r'^\s*(?:public|internal)[\w ]*?\bclass\s+(\w+)\s*(?::\s*([\w.:]+))?', text, re.M):
         if base:
             base = re.split(r'[.:]', base)[-1]
             if base not in ('IDisposable', 'Exception') or cls == 'Exception':
@@ -48,7 +48,7 @@ typeids = re.findall(r'case (\w+)\.(\w+): return new (\w+)\(cPtr, owner\);', pin
 # Member declarations, to find the wrapper member around each call site.
 decl_re = re.compile(r'(?:public|internal|protected|private)(?:\s+(?:static|virtual|override|new|unsafe|sealed|abstract))*\s+'
                      r'(?:([\w.:]+(?:<[\w.:<>, ]+>)?(?:\[\])?)\s+)?(\w+)\s*\(([^)]*)\)')
-class_re = re.compile(r'\bclass\s+(\w+)')
+class_re = re.compile(r'^\s*(?:public|internal)[\w ]*?\bclass\s+(\w+)', re.M)
 
 
 def split_args(text):

@@ -491,19 +491,30 @@ static Value transformed(const ObjPtr& o, const std::function<V3(const V3&)>& f,
   return r;
 }
 
-ON("Geometry_TranslatedBy LineSeg3d_TranslatedBy Tri3d_TranslatedBy") {
-  V3 d = v3(c.arg(0));
-  return transformed(c.self, [&](const V3& p) { return p + d; }, [](const V3& p) { return p; }, 1);
-});
-ON("Geometry_ScaledAbout LineSeg3d_ScaledAbout Tri3d_ScaledAbout") {
-  V3 o = v3(c.arg(0));
-  double s = c.d(1);
-  return transformed(c.self, [&](const V3& p) { return o + (p - o) * s; }, [](const V3& p) { return p; }, s);
-});
+Value translated(const ObjPtr& g, const V3& d) {
+  return transformed(g, [&](const V3& p) { return p + d; }, [](const V3& p) { return p; }, 1);
+}
+
+Value scaled(const ObjPtr& g, const V3& o, double s) {
+  return transformed(g, [&](const V3& p) { return o + (p - o) * s; }, [](const V3& p) { return p; }, s);
+}
+
 // Rotation about the axis through its origin point, by the right-hand rule.
-ON("Geometry_RotatedAbout LineSeg3d_RotatedAbout Tri3d_RotatedAbout") {
-  V3 o = v3(c.arg(0)->obj("OriginPoint")), k = v3(c.arg(0)->obj("Direction")).unit();
-  double a = c.d(1);
+Value rotated(const ObjPtr& g, const ObjPtr& axis, double a) {
+  V3 o = v3(axis->obj("OriginPoint")), k = v3(axis->obj("Direction")).unit();
   auto rotate = [=](const V3& v) { return v * std::cos(a) + k.cross(v) * std::sin(a) + k * (k.dot(v) * (1 - std::cos(a))); };
-  return transformed(c.self, [&](const V3& p) { return o + rotate(p - o); }, rotate, 1);
-});
+  return transformed(g, [&](const V3& p) { return o + rotate(p - o); }, rotate, 1);
+}
+
+ON("Geometry_TranslatedBy LineSeg3d_TranslatedBy Tri3d_TranslatedBy") { return translated(c.self, v3(c.arg(0))); });
+ON("Geometry_ScaledAbout LineSeg3d_ScaledAbout Tri3d_ScaledAbout") { return scaled(c.self, v3(c.arg(0)), c.d(1)); });
+ON("Geometry_RotatedAbout LineSeg3d_RotatedAbout Tri3d_RotatedAbout") { return rotated(c.self, c.arg(0), c.d(1)); });
+
+std::vector<V3> geometry_points(const ObjPtr& g) { return points(g); }
+
+std::vector<int> geometry_faces(const ObjPtr& g) {
+  std::vector<int> r;
+  if (is_a(g->cls, "RectangleGeometry")) return {0, 1, 2, 0, 2, 3};
+  for (auto& f : mesh_of(g).f) r.insert(r.end(), f.begin(), f.end());
+  return r;
+}
