@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using Pellenex.MassMotion;
 
-// Builds a small project, saves it, opens it again and lists what it holds.
+// Builds a small project, saves it, opens it again and lists what it holds; then runs it with
+// two agents and prints a population graph of the run, read from its results database.
 // Usage: dotnet run --project example [project file]
 string file = args.Length > 0 ? args[0] : System.IO.Path.Combine(System.IO.Path.GetTempPath(), "example.mmproj");
 
@@ -20,5 +21,27 @@ Project reopened = Project.Open(file);
 Console.WriteLine("Objects in " + file + ":");
 foreach (SimObject o in reopened.GetObjects())
   Console.WriteLine("  " + o.GetTypeId() + " " + o.GetName() + " " + o.GetId().GetString());
+
+reopened.SetFrameRate(2);
+reopened.SetDurationInSeconds(5);
+string results = file + ".results";
+Simulation simulation = Simulation.Create(reopened, "Run", results);
+GlobalId entryId = reopened.GetPortal("Entry").GetId();
+Agent walker = simulation.RequestNewAgent(entryId);
+simulation.RequestNewAgent(entryId);
+simulation.Step();
+walker.MoveTo(reopened.GetPortal("Exit").GetGeometry().GetBoundingBox().GetCenter());
+simulation.Step();
+walker.ExitSimulation();
+while (!simulation.IsDone())
+  simulation.Step();
+
+Database database = Database.Open(results);
+Console.WriteLine("Agents recorded in " + results + ": " + database.GetAgentCount());
+Graph graph = reopened.CreatePopulationCountGraphQuery("Population", reopened.GetSimulationRun("Run").GetId()).Evaluate();
+string csv = System.IO.Path.ChangeExtension(results, ".csv");
+graph.ExportCsv(csv);
+Console.WriteLine(graph.GetTitle() + " (" + csv + "):");
+Console.Write(System.IO.File.ReadAllText(csv));
 reopened.Close();
 Sdk.Fini();

@@ -116,22 +116,26 @@ static int fuzzy(const std::string& stored, const std::string& wanted) {
 }
 
 // ---- objects
-static const std::pair<std::string, Value>* find(const Obj& o, const std::string& name) {
+static const std::pair<std::string, Value>* find(const Obj& o, const std::string& name, bool like) {
   auto it = o.props.find(canon(name));
   if (it != o.props.end()) return &it->second;
   const std::pair<std::string, Value>* best = nullptr;
   int score = 0;
   for (auto& p : o.props) {
-    if (p.first.find('#') != std::string::npos) continue;
+    if (!like || p.first.find('#') != std::string::npos) continue;
     int f = fuzzy(p.second.first, name);
     if (f > score) score = f, best = &p.second;
   }
   return best;
 }
 
-bool Obj::has(const std::string& name) const { return find(*this, name) != nullptr; }
+bool Obj::has(const std::string& name) const { return find(*this, name, false) != nullptr; }
 Value Obj::get(const std::string& name) const {
-  auto p = find(*this, name);
+  auto p = find(*this, name, false);
+  return p ? p->second : Value();
+}
+Value Obj::like(const std::string& name) const {
+  auto p = find(*this, name, true);
   return p ? p->second : Value();
 }
 void Obj::set(const std::string& name, const Value& v) { props[canon(name)] = {cap(name), v}; }
@@ -353,7 +357,7 @@ Value generic(Call& c, const ObjPtr& t) {
   if (verb == "Get") {
     if (a.empty()) {
       if (ends_with(p, "Count") && p.size() > 5 && !t->props.count(canon(p))) return (int)t->list(p.substr(0, p.size() - 5)).size();
-      Value v = t->get(p);
+      Value v = t->like(p);
       for (int n = 0; n < ENUM_COUNT && v.none() && !t->kind.empty(); n++)
         if (c.e.retenum == std::string(ENUMS[n].en) && kind_is(t, squash(ENUMS[n].member))) v = Value(ENUMS[n].value);
       return v;
@@ -415,13 +419,14 @@ Value generic(Call& c, const ObjPtr& t) {
     return true;
   }
   if (verb == "Has") {
-    if (a.empty()) return t->has(p) && !(t->get(p).k == Value::LIST && t->get(p).l.empty());
+    if (a.empty()) return !t->like(p).none() && !(t->like(p).k == Value::LIST && t->like(p).l.empty());
     auto l = t->list(p);
     return std::any_of(l.begin(), l.end(), [&](const Value& x) { return same(x, a[0]); }) || t->has(key_of(p, a, 0, a.size()));
   }
   // Is, Uses, Are, Does, Can: a flag
   std::string k = a.empty() ? p : key_of(p, a, 0, a.size());
-  Value v = t->has(k) ? t->get(k) : t->has(verb + p) ? t->get(verb + p) : Value();
+  Value v = a.empty() ? t->like(p) : t->get(k);
+  if (v.none()) v = t->like(verb + p);
   if (v.none()) return a.empty() && (ends_with(p, "Visible") || ends_with(p, "Enabled"));
   return v.num() != 0;
 }

@@ -59,10 +59,12 @@ struct Obj {
   std::string cls, kind;
   std::weak_ptr<Obj> owner;  // the project that holds this object
   bool closed = false;       // a closed project
+  std::shared_ptr<void> data;  // native state of a simulation or a results database
   std::map<std::string, std::pair<std::string, Value>> props;  // canonical key -> (name, value)
   explicit Obj(const std::string& c) : cls(c) {}
   bool has(const std::string& name) const;
   Value get(const std::string& name) const;
+  Value like(const std::string& name) const;  // or a stored name that it ends or starts with
   void set(const std::string& name, const Value& v);
   void erase(const std::string& name);
   double num(const std::string& name, double def = 0) const { Value v = get(name); return v.none() ? def : v.num(); }
@@ -124,6 +126,11 @@ std::vector<V3> geometry_points(const ObjPtr& g);
 std::vector<int> geometry_faces(const ObjPtr& g);
 ObjPtr vec3(const V3& v);
 ObjPtr box(const V3& lo, const V3& hi);
+
+// Projects (project.cpp).
+std::vector<Value> objects(const ObjPtr& project);
+ObjPtr find_object(const ObjPtr& project, const std::string& cls, const Value& key);
+ObjPtr add_object(const ObjPtr& project, const std::string& cls, const std::string& name);
 
 // Used by the generated entry points.
 Value call(int index, std::initializer_list<Value> args);

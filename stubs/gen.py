@@ -143,7 +143,8 @@ for path, text in texts.items():
             if m and m.group(1):
                 rcls = m.group(1).split('.')[-1]
             elif m and m.group(2):
-                rcls, nullable = m.group(2), 1
+                cast = re.search(r'\(([\w.]+)\)\s*(?:[\w.]*massmotionPINVOKE\.)?instantiateConcrete\w+\(\s*(?:[\w.]*massmotionPINVOKE\.)?$', before)
+                rcls, nullable = (cast.group(1).split('.')[-1] if cast else m.group(2)), 1
             elif m and m.group(3):
                 rcls = name[4:].split('__')[0] if name.startswith('new_') else cls
             else:

@@ -12,9 +12,9 @@
 
 static ObjPtr current_project;
 
-static std::vector<Value> objects(const ObjPtr& project) { return project->list("~Objects"); }
+std::vector<Value> objects(const ObjPtr& project) { return project->list("~Objects"); }
 
-static ObjPtr find_object(const ObjPtr& project, const std::string& cls, const Value& key) {
+ObjPtr find_object(const ObjPtr& project, const std::string& cls, const Value& key) {
   for (auto& o : objects(project)) {
     bool match = key.k == Value::STR ? o.o->str("Name") == key.s : same(o.o->get("Id"), key);
     if (match && is_a(o.o->cls, cls)) return o.o;
@@ -47,22 +47,26 @@ ON("SimObject_S_IsValidName") { return !c.s(0).empty(); });
 
 // Every Project.Create<Kind>(name, ...) makes an object of that kind with a new id, held by
 // the project; Get<Kind>(id or name) finds it, Get<Kinds>() lists that kind and its subkinds.
-static Value create_object(Call& c) {
-  std::string name;
-  for (size_t n = 0; n < c.a.size() && name.empty(); n++)
-    if (c.e.kinds[n] == 's') name = c.s(n);
-  if (name.empty()) fail(std::string(c.e.name) + ": the name is not valid");
-  ObjPtr o = make(c.e.retcls);
-  o->owner = c.self;
+ObjPtr add_object(const ObjPtr& project, const std::string& cls, const std::string& name) {
+  if (name.empty()) fail("the name of a new " + cls + " is not valid");
+  ObjPtr o = make(cls);
+  o->owner = project;
   o->set("Id", new_id());
+  o->set("Name", name);
+  auto l = objects(project);
+  l.push_back(Value(o));
+  project->set("~Objects", Value(l));
+  return o;
+}
+
+static Value create_object(Call& c) {
+  size_t named = std::string(c.e.kinds).find('s');
+  ObjPtr o = add_object(c.self, c.e.retcls, named == std::string::npos ? "" : c.s(named));
   for (size_t n = 0; n < c.a.size(); n++) {
+    if (n == named) continue;
     o->set(c.names[n], c.a[n]);
     if (c.e.kinds[n] == 'O' && is_a(o->cls, "Group")) o->set("Items", c.a[n]);
   }
-  o->set("Name", name);
-  auto l = objects(c.self);
-  l.push_back(Value(o));
-  c.self->set("~Objects", Value(l));
   return o;
 }
 

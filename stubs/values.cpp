@@ -180,9 +180,9 @@ ON("BoundingBox3d_Overlaps") {
   double t = c.a.size() > 1 ? c.d(1) : 0;
   return p.x <= b.x + t && q.x >= a.x - t && p.y <= b.y + t && q.y >= a.y - t && p.z <= b.z + t && q.z >= a.z - t;
 });
-ON("BoundingSphere3d_Contains") { return (v3(c.arg(0)) - v3(c.self->obj("Center"))).len() <= c.self->num("Radius"); });
+ON("BoundingSphere3d_Contains") { return (v3(c.arg(0)) - v3(c.self->obj("CenterPoint"))).len() <= c.self->num("Radius"); });
 ON("BoundingSphere3d_Intersects") {
-  return (v3(c.arg(0)->obj("Center")) - v3(c.self->obj("Center"))).len() <= c.self->num("Radius") + c.arg(0)->num("Radius");
+  return (v3(c.arg(0)->obj("CenterPoint")) - v3(c.self->obj("CenterPoint"))).len() <= c.self->num("Radius") + c.arg(0)->num("Radius");
 });
 
 // ---- geometry. A mesh keeps Vertices (Vec3d) and FaceIndices (three a face); a polyline
@@ -501,7 +501,7 @@ Value scaled(const ObjPtr& g, const V3& o, double s) {
 
 // Rotation about the axis through its origin point, by the right-hand rule.
 Value rotated(const ObjPtr& g, const ObjPtr& axis, double a) {
-  V3 o = v3(axis->obj("OriginPoint")), k = v3(axis->obj("Direction")).unit();
+  V3 o = v3(axis->like("OriginPoint").o), k = v3(axis->like("Direction").o).unit();
   auto rotate = [=](const V3& v) { return v * std::cos(a) + k.cross(v) * std::sin(a) + k * (k.dot(v) * (1 - std::cos(a))); };
   return transformed(g, [&](const V3& p) { return o + rotate(p - o); }, rotate, 1);
 }
