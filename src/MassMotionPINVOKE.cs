@@ -37,7 +37,7 @@ partial class massmotionPINVOKE {
     }
 
     public SizedArray(global::System.Collections.Generic.IEnumerable<string> values) {
-      this = FromObjects(values ?? new string[0], Marshal.StringToCoTaskMemUTF8);
+      this = FromObjects(values, Marshal.StringToCoTaskMemUTF8);
     }
 
     public static SizedArray FromObjects<T>(global::System.Collections.Generic.IEnumerable<T> objects, global::System.Func<T, global::System.IntPtr> handle) {

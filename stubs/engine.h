@@ -123,6 +123,7 @@ Value translated(const ObjPtr& g, const V3& d);
 Value scaled(const ObjPtr& g, const V3& point, double scale);
 Value rotated(const ObjPtr& g, const ObjPtr& axis, double angle);
 std::vector<V3> geometry_points(const ObjPtr& g);
+void bounds(const std::vector<V3>& points, V3& lo, V3& hi);
 std::vector<int> geometry_faces(const ObjPtr& g);
 ObjPtr vec3(const V3& v);
 ObjPtr box(const V3& lo, const V3& hi);

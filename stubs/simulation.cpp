@@ -99,9 +99,8 @@ static Value object_at(const SimState& s, const V3& p) {
   for (auto& o : objects(s.project)) {
     ObjPtr g = o.o->obj("Geometry");
     if (!g || !is_a(o.o->cls, "NetworkObject")) continue;
-    V3 lo{1e300, 1e300, 1e300}, hi{-1e300, -1e300, -1e300};
-    for (auto& v : geometry_points(g))
-      lo = {std::min(lo.x, v.x), std::min(lo.y, v.y), std::min(lo.z, v.z)}, hi = {std::max(hi.x, v.x), std::max(hi.y, v.y), std::max(hi.z, v.z)};
+    V3 lo, hi;
+    bounds(geometry_points(g), lo, hi);
     double a = (hi.x - lo.x) * (hi.z - lo.z);
     if (p.x >= lo.x && p.x <= hi.x && p.z >= lo.z && p.z <= hi.z && p.y >= lo.y - 1 && p.y <= hi.y + 2.5 && a < area) best = o.o->get("Id"), area = a;
   }
@@ -110,10 +109,9 @@ static Value object_at(const SimState& s, const V3& p) {
 
 static V3 centre(const ObjPtr& o) {
   auto p = geometry_points(o->obj("Geometry"));
-  if (p.empty()) return V3();
-  V3 lo = p[0], hi = p[0];
-  for (auto& v : p) lo = {std::min(lo.x, v.x), std::min(lo.y, v.y), std::min(lo.z, v.z)}, hi = {std::max(hi.x, v.x), std::max(hi.y, v.y), std::max(hi.z, v.z)};
-  return (lo + hi) * 0.5;
+  V3 lo, hi;
+  bounds(p, lo, hi);
+  return p.empty() ? V3() : (lo + hi) * 0.5;
 }
 
 static Value request(const ObjPtr& sim, const ObjPtr& start, const ObjPtr& req) {
@@ -659,8 +657,8 @@ ON("MapQuery_Evaluate") {
   for (auto& s : surfaces) {
     auto points = geometry_points(s->obj("Geometry"));
     if (points.empty()) continue;
-    V3 lo = points[0], hi = points[0];
-    for (auto& v : points) lo = {std::min(lo.x, v.x), std::min(lo.y, v.y), std::min(lo.z, v.z)}, hi = {std::max(hi.x, v.x), std::max(hi.y, v.y), std::max(hi.z, v.z)};
+    V3 lo, hi;
+    bounds(points, lo, hi);
     int nx = std::max(1, (int)std::ceil(hi.x - lo.x - 1e-9)), nz = std::max(1, (int)std::ceil(hi.z - lo.z - 1e-9));
     std::vector<double> sum(nx * nz);
     for (int f : frames)

@@ -141,12 +141,17 @@ ON("GlobalId_IsValid") { return c.self->str("Guid") != INVALID_GUID; });
 static V3 lo(const ObjPtr& b) { return b->has("Min") ? v3(b->obj("Min")) : V3{INF, INF, INF}; }
 static V3 hi(const ObjPtr& b) { return b->has("Max") ? v3(b->obj("Max")) : V3{-INF, -INF, -INF}; }
 
-static ObjPtr hull(const std::vector<V3>& points) {
-  V3 a{INF, INF, INF}, b{-INF, -INF, -INF};
+void bounds(const std::vector<V3>& points, V3& a, V3& b) {
+  a = {INF, INF, INF}, b = {-INF, -INF, -INF};
   for (auto& p : points) {
     a = {std::min(a.x, p.x), std::min(a.y, p.y), std::min(a.z, p.z)};
     b = {std::max(b.x, p.x), std::max(b.y, p.y), std::max(b.z, p.z)};
   }
+}
+
+static ObjPtr hull(const std::vector<V3>& points) {
+  V3 a, b;
+  bounds(points, a, b);
   return box(a, b);
 }
 
