@@ -28,12 +28,8 @@ for ret, name, params in re.findall(r'EntryPoint="CSharp_\w+"\)\]\s*public stati
 bases = {}
 for text in texts.values():
     for cls, base in re.findall(r'^\s*(?:public|internal)[\w ]*?\bclass\s+(\w+)\s*(?::\s*([\w.:]+))?', text, re.M):
-        if base:
-            base = re.split(r'[.:]', base)[-1]
-            if base not in ('IDisposable', 'Exception') or cls == 'Exception':
-                bases.setdefault(cls, base)
-        else:
-            bases.setdefault(cls, '')
+        base = re.split(r'[.:]', base)[-1] if base else ''
+        bases.setdefault(cls, '' if base in ('IDisposable', 'IEquatable') else base)
 enums = {}
 for text in texts.values():
     for name, body in re.findall(r'\benum\s+(\w+)\s*(?::\s*\w+\s*)?\{([^}]*)\}', text):
