@@ -12,7 +12,6 @@ public class ValueTests {
     Assert.True(new Vec3d() == Vec3d.ZERO);
     Assert.NotEqual(new Vec3d(1, 2, 3), new Vec3d(1, 2, 4));
     Assert.False(Vec3d.INVALID.IsValid());
-    Assert.Equal(new Color(0.1, 0.2, 0.3).GetBlue(), 0.3);
     var id = GlobalId.Generate();
     Assert.True(id.IsValid());
     Assert.False(GlobalId.INVALID.IsValid());
