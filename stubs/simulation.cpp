@@ -591,7 +591,6 @@ ON("Table_GetStringValue") { return number(cell(c).num()); });
 ON("Table_ExportCsv") {
   std::ofstream out(c.s(0));
   if (!out) fail("Table_ExportCsv: cannot write " + c.s(0));
-  out << "";
   for (auto& l : c.self->list("ColumnLabels")) out << ',' << csv(l.str());
   out << '\n';
   auto rows = c.self->list("RowLabels"), cells = c.self->list("Cells");

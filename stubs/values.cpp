@@ -290,12 +290,7 @@ static Value vectors(const std::vector<V3>& l) {
   return Value(r);
 }
 
-ON("MeshGeometry_Create") {
-  std::vector<std::array<V3, 3>> t;
-  for (auto& f : c.a[0].l) t.push_back(corners(f.o));
-  return mesh_from(t, c.a.size() > 1 ? c.d(1) : 1e-9);
-});
-ON("new_MeshGeometry__SWIG_0 new_MeshGeometry__SWIG_1") {
+ON("MeshGeometry_Create new_MeshGeometry__SWIG_0 new_MeshGeometry__SWIG_1") {
   std::vector<std::array<V3, 3>> t;
   for (auto& f : c.a[0].l) t.push_back(corners(f.o));
   return mesh_from(t, c.a.size() > 1 ? c.d(1) : 1e-9);
