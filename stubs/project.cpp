@@ -7,7 +7,6 @@
 #include <cstdio>
 #include <dirent.h>
 #include <fstream>
-#include <sstream>
 
 static ObjPtr current_project;
 
