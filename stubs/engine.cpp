@@ -116,13 +116,14 @@ static int fuzzy(const std::string& stored, const std::string& wanted) {
 }
 
 // ---- objects
-static const std::pair<std::string, Value>* find(const Obj& o, const std::string& name, bool like) {
+// want: -1 any stored value, 0 only a single value, 1 only a list (for the name rule).
+static const std::pair<std::string, Value>* find(const Obj& o, const std::string& name, bool like, int want = -1) {
   auto it = o.props.find(canon(name));
   if (it != o.props.end()) return &it->second;
   const std::pair<std::string, Value>* best = nullptr;
   int score = 0;
   for (auto& p : o.props) {
-    if (!like || p.first.find('#') != std::string::npos) continue;
+    if (!like || p.first.find('#') != std::string::npos || (want >= 0 && (p.second.second.k == Value::LIST) != (want == 1))) continue;
     int f = fuzzy(p.second.first, name);
     if (f > score) score = f, best = &p.second;
   }
@@ -134,8 +135,8 @@ Value Obj::get(const std::string& name) const {
   auto p = find(*this, name, false);
   return p ? p->second : Value();
 }
-Value Obj::like(const std::string& name) const {
-  auto p = find(*this, name, true);
+Value Obj::like(const std::string& name, int want) const {
+  auto p = find(*this, name, true, want);
   return p ? p->second : Value();
 }
 void Obj::set(const std::string& name, const Value& v) { props[canon(name)] = {cap(name), v}; }
@@ -356,8 +357,13 @@ Value generic(Call& c, const ObjPtr& t) {
   if (index_arg(c) && ends_with(p, "At")) p = p.substr(0, p.size() - 2);
   if (verb == "Get") {
     if (a.empty()) {
-      if (ends_with(p, "Count") && p.size() > 5 && !t->props.count(canon(p))) return (int)t->list(p.substr(0, p.size() - 5)).size();
-      Value v = t->like(p);
+      if (ends_with(p, "Count") && p.size() > 5) {
+        std::string l = p.substr(0, p.size() - 5);
+        Value v = t->like(p, 0);
+        if (v.none() && !t->has(l)) v = t->like(l, 0);
+        return v.none() ? Value((int)t->list(l).size()) : v;
+      }
+      Value v = t->like(p, strchr("LDIO", c.e.ret) ? 1 : strchr("idbcfs", c.e.ret) ? 0 : -1);
       for (int n = 0; n < ENUM_COUNT && v.none() && !t->kind.empty(); n++)
         if (c.e.retenum == std::string(ENUMS[n].en) && kind_is(t, squash(ENUMS[n].member))) v = Value(ENUMS[n].value);
       return v;

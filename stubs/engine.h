@@ -64,7 +64,7 @@ struct Obj {
   explicit Obj(const std::string& c) : cls(c) {}
   bool has(const std::string& name) const;
   Value get(const std::string& name) const;
-  Value like(const std::string& name) const;  // or a stored name that it ends or starts with
+  Value like(const std::string& name, int want = -1) const;  // or a stored name that it ends or starts with
   void set(const std::string& name, const Value& v);
   void erase(const std::string& name);
   double num(const std::string& name, double def = 0) const { Value v = get(name); return v.none() ? def : v.num(); }

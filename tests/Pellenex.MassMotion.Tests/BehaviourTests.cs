@@ -18,6 +18,13 @@ public class BehaviourTests {
     var arrival = PopulationArrival.CreateEvenlySpaced(60);
     Assert.Equal(PopulationArrivalTypeId.ARRIVAL_EVENLY_SPACED, arrival.GetPopulationArrivalTypeId());
     Assert.Equal(60, arrival.GetPopulationArrivalDurationInSeconds());
+    var count = new CountPopulationSource(new List<GlobalId> { GlobalId.Generate() }, new List<GlobalId> { GlobalId.Generate() }, 50);
+    Assert.Equal(50, count.GetTotalPopulationCount());
+    Assert.Equal(50, count.GetPopulationCount());
+    count.SetPopulationCount(80);
+    Assert.Equal(80, count.GetTotalPopulationCount());
+    Assert.Equal(80, count.GetPopulationCount());
+    Assert.Empty(Project.Create().CreateTimetable("TT").GetReferenceEventNames());
   }
 
   [Fact]
