@@ -7,6 +7,7 @@
 #include <cstdio>
 #include <dirent.h>
 #include <fstream>
+#include <sstream>
 
 static ObjPtr current_project;
 
@@ -237,6 +238,17 @@ ON("Project_Open") {
     for (auto& prop : o.o->props) resolve_refs(prop.second.second, by_id);
   p.o->set("~Objects", Value(l));
   return current_project = p.o;
+});
+
+// A timetable keeps each file type's file name and text.
+ON("Timetable_SetDataFromFile") {
+  std::ifstream in(c.s(1), std::ios::binary);
+  if (!in) fail("Timetable_SetDataFromFile: cannot open " + c.s(1));
+  std::ostringstream text;
+  text << in.rdbuf();
+  c.self->set("FileName#" + c.s(0) + "|", c.s(1));
+  c.self->set("Data#" + c.s(0) + "|", text.str());
+  return Value();
 });
 
 ON("Project_GetAvatarPresets") {

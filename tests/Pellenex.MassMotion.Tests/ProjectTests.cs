@@ -33,6 +33,21 @@ public class ProjectTests {
   }
 
   [Fact]
+  public void TimetableReadsItsFileAndKeepsItWhenSaved() {
+    var project = Project.Create();
+    var timetable = project.CreateTimetable("TT");
+    string data = System.IO.Path.GetTempFileName(), file = System.IO.Path.GetTempFileName();
+    System.IO.File.WriteAllText(data, "Id,Time\nA,60\n");
+    timetable.SetDataFromFile(TimetableFileType.SCHEDULE, data, ',');
+    Assert.Throws<ApplicationException>(() => timetable.SetDataFromFile(TimetableFileType.GATE, data + ".missing", ','));
+    project.Save(file);
+    var opened = Project.Open(file).GetTimetable("TT");
+    Assert.Equal(data, opened.GetFileName(TimetableFileType.SCHEDULE));
+    Assert.Equal("Id,Time\nA,60\n", opened.GetData(TimetableFileType.SCHEDULE));
+    Assert.Equal("", opened.GetData(TimetableFileType.GATE));
+  }
+
+  [Fact]
   public void SceneObjectsAreFoundByIdNameAndKind() {
     var project = Project.Create();
     var floor = project.CreateFloor("Floor", Box(0, 0));
