@@ -92,13 +92,13 @@ ON("Simulation_GetClock") {
 });
 
 // ---- agents
-// The smallest network object whose geometry holds the point.
+// The smallest walkable object whose geometry holds the point.
 static Value object_at(const SimState& s, const V3& p) {
   Value best;
   double area = 1e300;
   for (auto& o : objects(s.project)) {
     ObjPtr g = o.o->obj("Geometry");
-    if (!g || !is_a(o.o->cls, "NetworkObject")) continue;
+    if (!g || !is_a(o.o->cls, "WalkableObject")) continue;
     V3 lo, hi;
     bounds(geometry_points(g), lo, hi);
     double a = (hi.x - lo.x) * (hi.z - lo.z);
@@ -120,8 +120,9 @@ static Value request(const ObjPtr& sim, const ObjPtr& start, const ObjPtr& req) 
   agent->owner = sim;
   agent->set("Id", s.next_id++);
   agent->set("StartObjectId", start->get("Id"));
-  agent->set("CurrentFloorId", start->get("Id"));
   agent->set("Position", req && req->has("Position") ? req->get("Position") : Value(vec3(centre(start))));
+  Value floor = object_at(s, v3(agent->obj("Position")));
+  agent->set("CurrentFloorId", floor.none() ? start->get("Id") : floor);
   agent->set("Velocity", Value(vec3(V3())));
   for (const char* p : {"Heading", "Color"})
     if (req && req->has(p)) agent->set(p, req->get(p));

@@ -15,6 +15,7 @@ public class SimulationTests {
     var walker = simulation.RequestNewAgent(gate.GetId());
     simulation.RequestNewAgent(floor.GetId());
     Assert.Equal(2, simulation.Step().GetCreatedAgents().Count);
+    Assert.Equal(2, simulation.GetPopulation(floor.GetId()));
     walker.MoveTo(new Vec3d(8.5, 0, 2.5));
     simulation.Step();
     walker.ExitSimulation();
