@@ -309,7 +309,7 @@ ObjPtr singleton(const std::string& cls) {
 // ---- the plain behaviour, by the method's name
 static const char* VERBS[] = {"Get", "Set", "Has", "Is", "Uses", "Are", "Does", "Can", "Add", "Remove", "Clear", "Reset", "Show", "Hide", "Enable", "Disable"};
 
-static std::string key_of(const std::string& p, const std::vector<Value>& a, size_t from, size_t to) {
+std::string key_of(const std::string& p, const std::vector<Value>& a, size_t from, size_t to) {
   std::string k = p + "#";
   for (size_t n = from; n < to; n++) k += a[n].str() + "|";
   return k;

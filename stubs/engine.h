@@ -99,6 +99,7 @@ ObjPtr make(const std::string& cls);
 ObjPtr copy(const ObjPtr& o);
 bool same(const Value& a, const Value& b);
 Value generic(Call& c, const ObjPtr& target);
+std::string key_of(const std::string& p, const std::vector<Value>& a, size_t from, size_t to);  // the key of a value kept per argument
 Value construct(const std::string& cls, Call& c);
 ObjPtr singleton(const std::string& cls);
 bool entity(const ObjPtr& o);

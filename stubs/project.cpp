@@ -246,8 +246,8 @@ ON("Timetable_SetDataFromFile") {
   if (!in) fail("Timetable_SetDataFromFile: cannot open " + c.s(1));
   std::ostringstream text;
   text << in.rdbuf();
-  c.self->set("FileName#" + c.s(0) + "|", c.s(1));
-  c.self->set("Data#" + c.s(0) + "|", text.str());
+  c.self->set(key_of("FileName", c.a, 0, 1), c.s(1));
+  c.self->set(key_of("Data", c.a, 0, 1), text.str());
   return Value();
 });
 
