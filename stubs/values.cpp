@@ -190,6 +190,15 @@ ON("BoundingSphere3d_Intersects") {
   return (v3(c.arg(0)->obj("CenterPoint")) - v3(c.self->obj("CenterPoint"))).len() <= c.self->num("Radius") + c.arg(0)->num("Radius");
 });
 
+// ---- distributions: an exponential distribution keeps its Scale, the inverse of its rate.
+ON("new_ExponentialDistribution") {
+  Value d = construct(c.cls, c);
+  d.o->set("Scale", c.a[2]);
+  return d;
+});
+ON("ExponentialDistribution_GetRate") { return 1 / c.self->num("Scale"); });
+ON("ExponentialDistribution_SetRate") { return c.self->set("Scale", 1 / c.d(0)), Value(); });
+
 // ---- geometry. A mesh keeps Vertices (Vec3d) and FaceIndices (three a face); a polyline
 // Points; a rectangle BottomLeftPoint, LengthDirection, WidthDirection, Length and Width.
 struct Mesh {

@@ -25,6 +25,9 @@ public class BehaviourTests {
     Assert.Equal(80, count.GetTotalPopulationCount());
     Assert.Equal(80, count.GetPopulationCount());
     Assert.Empty(Project.Create().CreateTimetable("TT").GetReferenceEventNames());
+    var exponential = new ExponentialDistribution(0, 100, 4);
+    Assert.Equal(4, exponential.GetScale());
+    Assert.Equal(0.25, exponential.GetRate());
   }
 
   [Fact]
