@@ -9,6 +9,7 @@
 #include <cstring>
 #include <mutex>
 #include <sstream>
+#include <tuple>
 #include <unordered_map>
 
 typedef void (*ExceptionCallback)(const char* message);
@@ -284,10 +285,71 @@ static bool child_list(const std::string& cls, std::string* p, std::string* base
   return false;
 }
 
+// The words of a name with plural, -ed and -ing endings set aside: Looped and MovingUp meet Loop and MoveUp.
+static std::vector<std::string> roots(const std::string& s) {
+  std::vector<std::string> r;
+  for (auto w : words(cap(s))) {
+    w = lower(stem(w));
+    for (const char* e : {"ing", "ed", "e"})
+      if (ends_with(w, e) && w.size() > strlen(e) + 2) w = w.substr(0, w.size() - strlen(e));
+    r.push_back(w);
+  }
+  return r;
+}
+
+// How an argument fits a getter's result: 2 the same kind, 1 a single value for a list getter, 0 not at all.
+static int fits(const Value& v, char kind, const std::string& en, const Entry& g) {
+  if (kind == 'H' && v.k == Value::OBJ && *g.retcls && is_a(v.o->cls, g.retcls)) return g.ret == 'P' ? 2 : g.ret == 'O';
+  if (kind == 'O') return g.ret == 'O' && !v.l.empty() && v.l[0].k == Value::OBJ && is_a(v.l[0].o->cls, g.retcls) ? 2 : 0;
+  if (strchr("idf", kind) && strchr("idf", g.ret)) return en == g.retenum ? 2 : 0;
+  return kind == g.ret && strchr("bcsDIL", kind) ? 2 : 0;
+}
+
+// Arguments that no getter of the class names answer the getter they fit best: the same kind,
+// then the most words in common; one argument to one getter, the best pairs first.
+static void answer_getters(const ObjPtr& o, Call& c) {
+  std::vector<std::pair<std::string, const Entry*>> getters;  // property, entry
+  for (auto& cls : chain(o->cls))
+    for (int n = 0; n < ENTRY_COUNT; n++) {
+      const Entry& e = ENTRIES[n];
+      if (!e.self || *e.kinds || !starts_with(e.name, cls + "_")) continue;
+      std::string method = std::string(e.name).substr(cls.size() + 1);
+      for (const char* verb : {"Get", "Is", "Has", "Uses"})
+        if (starts_with(method, verb) && method.size() > strlen(verb) && std::isupper((unsigned char)method[strlen(verb)])) {
+          std::string p = method.substr(strlen(verb));
+          if (std::none_of(getters.begin(), getters.end(), [&](auto& g) { return canon(g.first) == canon(p); })) getters.push_back({p, &e});
+        }
+    }
+  std::vector<std::string> enums;
+  std::istringstream in(c.e.enums);
+  for (std::string en; std::getline(in, en, ',');) enums.push_back(en);
+  std::vector<bool> used(getters.size()), done(c.a.size());
+  for (size_t n = 0; n < c.a.size(); n++)
+    for (size_t g = 0; g < getters.size(); g++)
+      if (canon(getters[g].first) == canon(c.names[n])) used[g] = done[n] = true;
+  std::vector<std::tuple<int, int, int, size_t, size_t>> pairs;  // common words, fit, -getter words, argument, getter
+  for (size_t n = 0; n < c.a.size(); n++)
+    for (size_t g = 0; g < getters.size() && !done[n]; g++) {
+      int fit = fits(c.a[n], c.e.kinds[n], n < enums.size() ? enums[n] : "", *getters[g].second), common = 0;
+      auto gw = roots(getters[g].first);
+      for (auto& w : roots(c.names[n])) common += std::count(gw.begin(), gw.end(), w) > 0;
+      if (fit && common) pairs.emplace_back(common, fit, -(int)gw.size(), n, g);
+    }
+  std::stable_sort(pairs.begin(), pairs.end(), [](auto& x, auto& y) {
+    return std::make_tuple(std::get<0>(x), std::get<1>(x), std::get<2>(x)) > std::make_tuple(std::get<0>(y), std::get<1>(y), std::get<2>(y));
+  });
+  for (auto& [common, fit, size, n, g] : pairs)
+    if (!done[n] && !used[g]) {
+      done[n] = used[g] = true;
+      o->set(getters[g].first, fit == 1 ? Value(std::vector<Value>{c.a[n]}) : c.a[n]);
+    }
+}
+
 Value construct(const std::string& cls, Call& c) {
   if (c.a.size() == 1 && c.e.kinds[0] == 'H' && is_a(c.a[0].o->cls, cls)) return copy(c.a[0].o);
   ObjPtr o = make(cls);
   for (size_t n = 0; n < c.a.size(); n++) o->set(c.names[n], c.a[n]);
+  answer_getters(o, c);
   std::string p, base;
   std::vector<Value> children;
   if (child_list(cls, &p, &base)) {
@@ -335,7 +397,7 @@ static bool getter_takes(const Call& c, const ObjPtr& t, const std::string& p, s
 
 static bool index_arg(const Call& c) { return c.a.size() >= 1 && c.a[0].k == Value::INT && lower(c.names[0]).find("index") != std::string::npos; }
 
-static Value element(const std::vector<Value>& l, long long n) {
+Value element(const std::vector<Value>& l, long long n) {
   if (n < 0 || n >= (long long)l.size()) fail("index " + std::to_string(n) + " is out of range: there are " + std::to_string(l.size()));
   return l[n];
 }
@@ -359,9 +421,11 @@ Value generic(Call& c, const ObjPtr& t) {
     if (a.empty()) {
       if (ends_with(p, "Count") && p.size() > 5) {
         std::string l = p.substr(0, p.size() - 5);
-        Value v = t->like(p, 0);
-        if (v.none() && !t->has(l)) v = t->like(l, 0);
-        return v.none() ? Value((int)t->list(l).size()) : v;
+        Value v = t->get(p);
+        if (v.none() && t->has(l)) return (int)t->list(l).size();
+        if (v.none()) v = t->like(p, 0);
+        if (v.none()) v = t->like(l, 0);
+        return v.none() ? Value(0) : v;
       }
       Value v = t->like(p, strchr("LDIO", c.e.ret) ? 1 : strchr("idbcfs", c.e.ret) ? 0 : -1);
       for (int n = 0; n < ENUM_COUNT && v.none() && !t->kind.empty(); n++)

@@ -16,7 +16,7 @@ struct SA { void* items; int size; };
 // What gen.py reads off the wrappers for each entry point. Kinds of arguments and results:
 // H handle, P raw pointer, i int, d double, b bool, c char, f float, v void, and for a
 // SizedArray s (UTF-8 string), D doubles, I ints, L strings, O object handles.
-struct Entry { const char* name; int self; const char* names; const char* kinds; char ret; const char* retcls; int nullable; const char* retenum; };
+struct Entry { const char* name; int self; const char* names; const char* kinds; char ret; const char* retcls; int nullable; const char* retenum; const char* enums; };
 struct ClassBase { const char* cls; const char* base; };
 struct EnumMember { const char* en; const char* member; int value; };
 struct TypeIdClass { const char* en; const char* member; const char* cls; };
@@ -101,6 +101,7 @@ bool same(const Value& a, const Value& b);
 Value generic(Call& c, const ObjPtr& target);
 std::string key_of(const std::string& p, const std::vector<Value>& a, size_t from, size_t to);  // the key of a value kept per argument
 Value construct(const std::string& cls, Call& c);
+Value element(const std::vector<Value>& l, long long n);  // or an engine error when n is out of range
 ObjPtr singleton(const std::string& cls);
 bool entity(const ObjPtr& o);
 bool starts_with(const std::string& s, const std::string& t);

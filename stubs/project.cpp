@@ -1,6 +1,6 @@
-// Stand-in for the native engine: projects, the objects they hold, groups, selection, views
-// and elevators, kept plainly from what the caller set up. Projects are saved in a plain text
-// format of the stand-in's own.
+// Stand-in for the native engine: projects, the objects they hold, groups, selection, views,
+// elevators, population sources and agent logic, kept plainly from what the caller set up.
+// Projects are saved in a plain text format of the stand-in's own.
 #include "engine.h"
 
 #include <algorithm>
@@ -458,4 +458,95 @@ ON("Elevator_SetCapacityByCustomArea") {
   c.self->set("AgentRadiusForAreaCapacity", c.a[1]);
   c.self->set("CapacityType", enum_value("ElevatorCapacityType", "CUSTOM_AREA"));
   return Value();
+});
+
+// ---- population sources: a table keeps IdValuePairs; an OD matrix keeps Origins,
+// Destinations and PopulationData, a row of destinations for each origin.
+ON("CountPopulationSource_GetTotalPopulationCount") { return c.self->like("PopulationCount", 0); });
+ON("CountPerOriginPopulationSource_GetTotalPopulationCount CountPerDestinationPopulationSource_GetTotalPopulationCount") {
+  std::string side = starts_with(c.cls, "CountPerOrigin") ? "Origin" : "Destination";
+  return c.self->num("PopulationCountPer" + side) * c.self->list(side + "s").size();
+});
+
+static std::vector<Value> table(const Call& c) { return c.self->list(std::string(starts_with(c.cls, "Origin") ? "Origins" : "Destinations") + "AndPopulations"); }
+
+ON("OriginTablePopulationSource_GetOrigins DestinationTablePopulationSource_GetDestinations") {
+  std::vector<Value> ids;
+  for (auto& pair : table(c)) ids.push_back(pair.o->get("Id"));
+  return Value(ids);
+});
+ON("OriginTablePopulationSource_GetTotalPopulationCount DestinationTablePopulationSource_GetTotalPopulationCount") {
+  double total = 0;
+  for (auto& pair : table(c)) total += pair.o->num("Value");
+  return total;
+});
+
+static long long position(const std::vector<Value>& l, const Value& v) {
+  return std::find_if(l.begin(), l.end(), [&](const Value& x) { return same(x, v); }) - l.begin();
+}
+
+static Value set_od_entries(const ObjPtr& source, const std::vector<Value>& entries) {
+  std::vector<Value> origins, destinations;
+  for (auto& e : entries) {
+    if (position(origins, e.o->get("Origin")) == (long long)origins.size()) origins.push_back(e.o->get("Origin"));
+    if (position(destinations, e.o->get("Destination")) == (long long)destinations.size()) destinations.push_back(e.o->get("Destination"));
+  }
+  std::vector<Value> data(origins.size() * destinations.size(), Value(0.0));
+  for (auto& e : entries) data[position(origins, e.o->get("Origin")) * destinations.size() + position(destinations, e.o->get("Destination"))] = e.o->get("Population");
+  source->set("Origins", Value(origins));
+  source->set("Destinations", Value(destinations));
+  source->set("PopulationData", Value(data));
+  return source;
+}
+
+ON("new_ODMatrixPopulationSource__SWIG_2") { return set_od_entries(make(c.cls), c.a[0].l); });
+ON("ODMatrixPopulationSource_SetFromODMatrixEntries") { return set_od_entries(c.self, c.a[0].l), Value(); });
+ON("ODMatrixPopulationSource_GetTotalPopulationCount") {
+  double total = 0;
+  for (auto& x : c.self->list("PopulationData")) total += x.num();
+  return total;
+});
+ON("ODMatrixPopulationSource_GetPopulationForOD") {
+  auto origins = c.self->list("Origins"), destinations = c.self->list("Destinations");
+  long long o = position(origins, c.a[0]), d = position(destinations, c.a[1]);
+  if (o == (long long)origins.size() || d == (long long)destinations.size()) return 0.0;
+  return element(c.self->list("PopulationData"), o * destinations.size() + d);
+});
+
+// ---- agent logic
+// A scheduled range keeps its intervals' offsets and durations side by side.
+static const char* OFFSETS = "IntervalOffsetsInSeconds";
+static const char* DURATIONS = "IntervalDurationsInSeconds";
+ON("ScheduledTriggerRange_AddInterval") {
+  for (int n : {0, 1}) {
+    auto l = c.self->list(n ? DURATIONS : OFFSETS);
+    l.push_back(c.a[n]);
+    c.self->set(n ? DURATIONS : OFFSETS, Value(l));
+  }
+  return Value();
+});
+ON("ScheduledTriggerRange_ClearIntervals") { return c.self->erase(OFFSETS), c.self->erase(DURATIONS), Value(); });
+ON("ScheduledTriggerRange_GetIntervalCount") { return (int)c.self->list(OFFSETS).size(); });
+ON("ScheduledTriggerRange_GetIntervalOffsetInSeconds") { return element(c.self->list(OFFSETS), c.i(0)); });
+ON("ScheduledTriggerRange_GetIntervalDurationInSeconds") { return element(c.self->list(DURATIONS), c.i(0)); });
+
+// A do-until action waits when its do action ends early if it keeps a wait style.
+ON("*_SetWaitIfDoActionDoneEarly") { return c.self->set("WaitStyle", c.a[0]), Value(); });
+ON("*_IsWaitIfDoActionDoneEarly") { return c.self->obj("WaitStyle") != nullptr; });
+ON("*_ClearWaitIfDoActionDoneEarly") { return c.self->erase("WaitStyle"), Value(); });
+
+// A time given in seconds is an absolute time reference, as TimeReference.Absolute makes.
+ON("AbsoluteTimeTrigger_GetTimeReference TimeTest_GetTimeReference") {
+  if (c.self->obj("TimeReference")) return c.self->get("TimeReference");
+  ObjPtr r = make("TimeReference");
+  r->kind = "Absolute";
+  r->set("TimeInSeconds", c.self->like("AbsoluteTimeInSeconds", 0));
+  return r;
+});
+
+// A trip from an entry object to an exit object has those two nodes.
+ON("new_Trip__SWIG_1") {
+  Value trip = construct(c.cls, c);
+  trip.o->set("NodeGlobalIds", Value(std::vector<Value>{c.a[0], c.a[1]}));
+  return trip;
 });
