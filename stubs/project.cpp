@@ -500,7 +500,6 @@ static Value set_od_entries(const ObjPtr& source, const std::vector<Value>& entr
 }
 
 ON("new_ODMatrixPopulationSource__SWIG_2") { return set_od_entries(make(c.cls), c.a[0].l); });
-ON("ODMatrixPopulationSource_SetFromODMatrixEntries") { return set_od_entries(c.self, c.a[0].l), Value(); });
 ON("ODMatrixPopulationSource_GetTotalPopulationCount") {
   double total = 0;
   for (auto& x : c.self->list("PopulationData")) total += x.num();
