@@ -540,6 +540,19 @@ static Value dispatch(Call& c) {
   return generic(c, singleton(c.cls));
 }
 
+// All the children at every depth, each followed by its own (depth first), read through the child getter.
+ON("*_GetAllNestedChildFilters *_GetAllNestedChildTests *_GetAllNestedChildTriggers *_GetAllNestedChildActions *_GetAllNestedChildTallies") {
+  std::string getter = "GetChild" + c.method.substr(17);
+  int index = entries_by_method().at(c.cls + "_" + getter)[0];
+  std::vector<Value> all;
+  std::function<void(const ObjPtr&)> walk = [&](const ObjPtr& o) {
+    Call g{ENTRIES[index], index, c.cls, getter, o, {}, {}};
+    for (auto& x : dispatch(g).list()) all.push_back(x), walk(x.o);
+  };
+  walk(c.self);
+  return Value(all);
+});
+
 static std::recursive_mutex engine_lock;
 
 Value call(int index, std::initializer_list<Value> args) {

@@ -535,7 +535,7 @@ ON("*_IsWaitIfDoActionDoneEarly") { return c.self->obj("WaitStyle") != nullptr; 
 ON("*_ClearWaitIfDoActionDoneEarly") { return c.self->erase("WaitStyle"), Value(); });
 
 // A time given in seconds is an absolute time reference, as TimeReference.Absolute makes.
-ON("AbsoluteTimeTrigger_GetTimeReference TimeTest_GetTimeReference") {
+ON("AbsoluteTimeTrigger_GetTimeReference TimeTest_GetTimeReference ClockInRangeTrigger_GetTimeReference") {
   if (c.self->obj("TimeReference")) return c.self->get("TimeReference");
   ObjPtr r = make("TimeReference");
   r->kind = "Absolute";

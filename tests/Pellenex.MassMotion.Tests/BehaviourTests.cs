@@ -8,6 +8,8 @@ public class BehaviourTests {
     var children = filter.GetChildFilters();
     Assert.Equal(new[] { AgentFilterTypeId.ALL_AGENTS, AgentFilterTypeId.IN_AREA }, children.Select(c => c.GetAgentFilterTypeId()));
     Assert.IsType<AllOfFilter>(filter.Clone());
+    var nested = new NotFilter(filter).GetAllNestedChildFilters();
+    Assert.Equal(new[] { AgentFilterTypeId.ALL_OF, AgentFilterTypeId.ALL_AGENTS, AgentFilterTypeId.IN_AREA }, nested.Select(c => c.GetAgentFilterTypeId()));
   }
 
   [Fact]
@@ -66,6 +68,7 @@ public class BehaviourTests {
     added.ClearIntervals();
     Assert.Equal(0, added.GetIntervalCount());
     Assert.Equal(TimeReferenceFrame.ABSOLUTE, new TimeTest(120, TimeComparison.AFTER_TIME).GetTimeReference().GetTimeReferenceFrame());
+    Assert.Equal(TimeReferenceFrame.ABSOLUTE, new ClockInRangeTrigger(600, ComparisonType.LESS).GetTimeReference().GetTimeReferenceFrame());
     var action = new DoUntilDurationEndsAction(new AddTokensAction(GlobalId.Generate()), new NormalDistribution(0, 10, 5, 2));
     action.SetWaitIfDoActionDoneEarly(new StandStillWaitStyle());
     Assert.True(action.IsWaitIfDoActionDoneEarly());
