@@ -88,11 +88,11 @@ namespace Pellenex.MassMotion {
         }
 
         /// <summary>
-        /// The clone is typed through instantiateConcreteAgentTest but wrapped without ownership,
-        /// so disposing it does not delete the native copy.
+        /// The clone is typed through instantiateConcreteAgentTest and wrapped with ownership,
+        /// so disposing it deletes the native copy.
         /// </summary>
         public override global::Pellenex.MassMotion.AgentTest Clone() {
-            global::Pellenex.MassMotion.AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AgeTest_Clone(swigCPtr), false);
+            global::Pellenex.MassMotion.AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AgeTest_Clone(swigCPtr), true);
             if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
