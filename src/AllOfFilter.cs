@@ -115,10 +115,9 @@ namespace Pellenex.MassMotion {
       IntPtr[] arr = null;
       Array.Resize(ref arr, results.size);
       Marshal.Copy(results.items, arr, 0, results.size);
-      // Each child becomes a plain AgentFilter that owns its pointer, not a concrete subclass, so
-      // type checks against subclasses fail on these. GetChildFilter instead goes through
-      // instantiateConcreteAgentFilter.
-      return arr.Select(cPtr => new AgentFilter(cPtr, true)).ToList();
+      // Each child becomes a wrapper of its concrete subclass that owns its pointer, built through
+      // instantiateConcreteAgentFilter in the same way as GetChildFilter.
+      return arr.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentFilter(cPtr, true)).ToList();
     }
 
     public override
