@@ -79,7 +79,7 @@ public class BoundedTriggerRange : TriggerRange {
   }
 
   public override TriggerRange Clone() {
-    TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.BoundedTriggerRange_Clone(swigCPtr), false);
+    TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.BoundedTriggerRange_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
