@@ -122,6 +122,7 @@ public class Collection : Group {
     System.IntPtr[] items = null;
     Array.Resize(ref items, ret.size);
     Marshal.Copy(ret.items, items, 0, ret.size);
+    Marshal.FreeCoTaskMem(ret.items);
     // Every returned pointer is wrapped as owned, so each GlobalId deletes its native id when
     // disposed or finalized.
     return items.Select(cPtr => new GlobalId(cPtr, true)).ToList<GlobalId>();
