@@ -79,7 +79,7 @@ swigCMemOwnDerived = false;
   /// must cast to reach CreatedByFilter members.
   /// </summary>
   public override AgentFilter Clone() {
-    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.CreatedByFilter_Clone(swigCPtr), false);
+    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.CreatedByFilter_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
