@@ -84,9 +84,9 @@ public class DoUntilTimeAction : AgentAction {
     IntPtr[] list = null;
     Array.Resize(ref list, cPtr.size);
     Marshal.Copy(cPtr.items, list, 0, cPtr.size);
-    // Each item is wrapped as a base AgentAction that owns its pointer, unlike the non-owning
+    // Each item is wrapped as its concrete action type and owns its pointer, unlike the non-owning
     // wrapper from GetChildAction.
-    return list.Select(itemPtr => new AgentAction(itemPtr, true)).ToList<AgentAction>();
+    return list.Select(itemPtr => massmotionPINVOKE.instantiateConcreteAgentAction(itemPtr, true)).ToList<AgentAction>();
   }
 
   public AgentAction GetDoAction() {
