@@ -444,9 +444,9 @@ namespace Pellenex.MassMotion
   }
 
   public AgentAction GetEnterActionCopy() {
-    // The returned action is wrapped with ownership false, so the wrapper does not delete the
-    // native action when disposed. HasEnterAction reports whether an action is set.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Elevator_GetEnterActionCopy(swigCPtr), false);   if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
+    // The returned action is a copy wrapped with ownership true, so the wrapper deletes the
+    // native copy when disposed. HasEnterAction reports whether an action is set.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Elevator_GetEnterActionCopy(swigCPtr), true);   if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -461,9 +461,9 @@ namespace Pellenex.MassMotion
   }
 
   public AgentAction GetExitActionCopy() {
-    // Same ownership rule as GetEnterActionCopy: the wrapper does not delete the native exit
+    // Same ownership rule as GetEnterActionCopy: the wrapper deletes the native copy of the exit
     // action.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Elevator_GetExitActionCopy(swigCPtr), false);   if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Elevator_GetExitActionCopy(swigCPtr), true);   if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
