@@ -47,11 +47,11 @@ namespace Pellenex.MassMotion
 		}
 
 		/// <summary>
-		/// Call HasEnterAction first. The wrapper is built with false as the ownership flag, and
+		/// Call HasEnterAction first. The wrapper is built with true as the ownership flag, and
 		/// what comes back when no action is set is decided natively.
 		/// </summary>
 		public AgentAction GetEnterActionCopy() {
-			AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Floor_GetEnterActionCopy(swigCPtr), false);
+			AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Floor_GetEnterActionCopy(swigCPtr), true);
 			if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
 			return ret;
 		}
@@ -70,11 +70,11 @@ namespace Pellenex.MassMotion
 		}
 
 		/// <summary>
-		/// Check HasExitAction first. Like the enter copy, the result is wrapped with false as the
+		/// Check HasExitAction first. Like the enter copy, the result is wrapped with true as the
 		/// ownership flag.
 		/// </summary>
 		public AgentAction GetExitActionCopy() {
-			AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Floor_GetExitActionCopy(swigCPtr), false);
+			AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Floor_GetExitActionCopy(swigCPtr), true);
 			if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
 			return ret;
 		}
