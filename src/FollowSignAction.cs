@@ -98,6 +98,7 @@ public class FollowSignAction : AgentAction {
     // The array is sized from the native count, so a count of 0 gives an empty list.
     IntPtr[] array = new IntPtr[sizedArray.size];
     System.Runtime.InteropServices.Marshal.Copy(sizedArray.items, array, 0, sizedArray.size);
+    System.Runtime.InteropServices.Marshal.FreeCoTaskMem(sizedArray.items);
     // Each pointer is wrapped as a GlobalId that owns its native object (true). Disposing an entry
     // deletes that native ID.
     return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(array, cPtr => new GlobalId(cPtr, true)));
