@@ -115,12 +115,12 @@ namespace Pellenex.MassMotion
         }
 
         /// <summary>
-        /// The clone comes back through instantiateConcreteAgentAction without ownership, so
-        /// disposing it does not free the native clone.
+        /// The clone comes back through instantiateConcreteAgentAction with ownership, so
+        /// disposing it frees the native clone.
         /// </summary>
         public override AgentAction Clone()
         {
-            AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ListAction_Clone(swigCPtr), false);
+            AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ListAction_Clone(swigCPtr), true);
             if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
