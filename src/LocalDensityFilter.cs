@@ -141,12 +141,12 @@ namespace Pellenex.MassMotion
         }
 
         /// <summary>
-        /// The clone is wrapped without ownership, so disposing the returned filter does not free
-        /// the native clone.
+        /// The clone is wrapped with ownership, so disposing the returned filter frees the native
+        /// clone.
         /// </summary>
         public override AgentFilter Clone()
         {
-            AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.LocalDensityFilter_Clone(swigCPtr), false);
+            AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.LocalDensityFilter_Clone(swigCPtr), true);
             if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
