@@ -592,9 +592,9 @@ public class TimeTest : AgentTest {
   }
 
   public override AgentTest Clone() {
-    // Passing false means the returned wrapper does not own the native clone, so disposing it
-    // deletes nothing.
-    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.TimeTest_Clone(swigCPtr), false);
+    // Passing true means the returned wrapper owns the native clone and deletes it on Dispose or
+    // finalization.
+    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.TimeTest_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
