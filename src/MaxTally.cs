@@ -104,7 +104,7 @@ public class MaxTally : Tally {
   }
 
   public override Tally Clone() {
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.MaxTally_Clone(swigCPtr), false);
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.MaxTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
