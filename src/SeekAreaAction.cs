@@ -86,6 +86,7 @@ public class SeekAreaAction : AgentAction {
     nint[] __ = null;
     global::System.Array.Resize(ref __, ret.size);
     global::System.Runtime.InteropServices.Marshal.Copy(ret.items, __, 0, ret.size);
+    global::System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ret.items);
     // Each returned GlobalId is created as owner of its native pointer.
     return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(__, cPtr => new GlobalId(cPtr, true)));
   }
