@@ -84,6 +84,7 @@ public class SeekPortalAction : AgentAction {
     nint[] __ = null;
     global::System.Array.Resize(ref __, ret.size);
     global::System.Runtime.InteropServices.Marshal.Copy(ret.items, __, 0, ret.size);
+    global::System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ret.items);
     // Every GlobalId built here owns its native pointer.
     return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(__, cPtr => new GlobalId(cPtr, true)));
   }
