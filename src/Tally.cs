@@ -60,7 +60,7 @@ namespace Pellenex.MassMotion {
         }
     	
         public virtual Tally Clone() {
-            Tally ret = Pellenex.MassMotion.massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.Tally_Clone(swigCPtr), false);
+            Tally ret = Pellenex.MassMotion.massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.Tally_Clone(swigCPtr), true);
             if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
