@@ -50,8 +50,8 @@ public class Trigger : IDisposable {
   }
 
   public virtual Trigger Clone() {
-    // The clone is wrapped as non-owning, so disposing it never deletes the native clone.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.Trigger_Clone(swigCPtr), false);
+    // The clone is wrapped as owning, so disposing it deletes the native clone.
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.Trigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
