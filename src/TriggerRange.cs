@@ -59,9 +59,8 @@ namespace Pellenex.MassMotion{
     }
 
     public virtual TriggerRange Clone() {
-      // The clone is also non-owning. Disposing the returned wrapper leaves the native clone in
-      // place.
-      TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.TriggerRange_Clone(swigCPtr), false);
+      // The clone is owning. Disposing the returned wrapper deletes the native clone.
+      TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.TriggerRange_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
