@@ -366,7 +366,7 @@ public class DivideTally : Tally {
     // Array.Resize on a null array allocates one of the requested size, and a size of zero gives
     // an empty list. Each element is wrapped as a plain Tally rather than its concrete subtype,
     // and each wrapper owns its handle.
-    System.IntPtr[] arr = null; System.Array.Resize(ref arr, sizedArray.size); Marshal.Copy(sizedArray.items, arr, 0, sizedArray.size); var ret = arr.Select((cPtr) => new Tally(cPtr, true)).ToList();
+    System.IntPtr[] arr = null; System.Array.Resize(ref arr, sizedArray.size); Marshal.Copy(sizedArray.items, arr, 0, sizedArray.size); Marshal.FreeCoTaskMem(sizedArray.items); var ret = arr.Select((cPtr) => new Tally(cPtr, true)).ToList();
     return ret;
   }
 
@@ -529,7 +529,7 @@ public class DoUntilDurationEndsAction : AgentAction {
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     // Same conversion as GetChildTallies: the elements are plain AgentAction wrappers, and each
     // one owns its handle.
-    System.IntPtr[] arr = null; System.Array.Resize(ref arr, sizedArray.size); Marshal.Copy(sizedArray.items, arr, 0, sizedArray.size); var ret = arr.Select((cPtr) => new AgentAction(cPtr, true)).ToList();
+    System.IntPtr[] arr = null; System.Array.Resize(ref arr, sizedArray.size); Marshal.Copy(sizedArray.items, arr, 0, sizedArray.size); Marshal.FreeCoTaskMem(sizedArray.items); var ret = arr.Select((cPtr) => new AgentAction(cPtr, true)).ToList();
     return ret;
   }
 
