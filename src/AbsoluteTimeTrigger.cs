@@ -77,8 +77,8 @@ public class AbsoluteTimeTrigger : Trigger {
   }
 
   public override Trigger Clone() {
-    // Ownership is passed as false here, whereas the public constructors pass true.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AbsoluteTimeTrigger_Clone(swigCPtr), false);
+    // Ownership is passed as true here, as the public constructors pass it.
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AbsoluteTimeTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -76,8 +76,8 @@ public class ActivityFilter : AgentFilter {
   }
 
   public override AgentFilter Clone() {
-    // Ownership is passed as false, unlike the constructors.
-    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.ActivityFilter_Clone(swigCPtr), false);
+    // Ownership is passed as true, as in the constructors.
+    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.ActivityFilter_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -112,8 +112,8 @@ public class AddTally : Tally {
   }
 
   public override Tally Clone() {
-    // Ownership is passed as false, unlike the constructors.
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.AddTally_Clone(swigCPtr), false);
+    // Ownership is passed as true, as in the constructors.
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.AddTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

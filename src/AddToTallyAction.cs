@@ -92,8 +92,8 @@ public class AddToTallyAction : AgentAction {
   }
 
   public override AgentAction Clone() {
-    // Ownership is passed as false, unlike the constructors.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.AddToTallyAction_Clone(swigCPtr), false);
+    // Ownership is passed as true, as in the constructors.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.AddToTallyAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

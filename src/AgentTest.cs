@@ -86,11 +86,11 @@ namespace Pellenex.MassMotion {
         }
 
         /// <summary>
-        /// The clone is wrapped without ownership, so disposing the result never deletes the native
+        /// The clone is wrapped with ownership, so disposing the result deletes the native
         /// copy.
         /// </summary>
         public virtual global::Pellenex.MassMotion.AgentTest Clone() {
-            global::Pellenex.MassMotion.AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AgentTest_Clone(swigCPtr), false);
+            global::Pellenex.MassMotion.AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AgentTest_Clone(swigCPtr), true);
             if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }

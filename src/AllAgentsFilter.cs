@@ -83,7 +83,7 @@ namespace Pellenex.MassMotion {
     public override
     AgentFilter Clone()
       {
-      AgentFilter e = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AllAgentsFilter_Clone(swigCPtr), false);
+      AgentFilter e = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AllAgentsFilter_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) {
         throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       }

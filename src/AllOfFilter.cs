@@ -162,7 +162,7 @@ namespace Pellenex.MassMotion {
     public override
     AgentFilter Clone()
       {
-      AgentFilter e = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AllOfFilter_Clone(swigCPtr), false);
+      AgentFilter e = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AllOfFilter_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) {
         throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       }

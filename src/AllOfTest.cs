@@ -147,7 +147,7 @@ namespace Pellenex.MassMotion {
     public override
     AgentTest Clone()
       {
-      AgentTest e = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AllOfTest_Clone(swigCPtr), false);
+      AgentTest e = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AllOfTest_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) {
         throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       }

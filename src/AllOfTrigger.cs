@@ -150,7 +150,7 @@ namespace Pellenex.MassMotion {
     public override
     Trigger Clone()
       {
-      Trigger e = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AllOfTrigger_Clone(swigCPtr), false);
+      Trigger e = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AllOfTrigger_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) {
         throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       }

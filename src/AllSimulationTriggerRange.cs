@@ -84,7 +84,7 @@ namespace Pellenex.MassMotion {
     public override
     TriggerRange Clone()
       {
-      TriggerRange e = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.AllSimulationTriggerRange_Clone(swigCPtr), false);
+      TriggerRange e = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.AllSimulationTriggerRange_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) {
         throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       }

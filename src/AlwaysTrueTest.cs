@@ -71,7 +71,7 @@ namespace Pellenex.MassMotion {
     public override
     AgentTest Clone()
       {
-      AgentTest e = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AlwaysTrueTest_Clone(swigCPtr), false);
+      AgentTest e = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AlwaysTrueTest_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) {
         throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       }

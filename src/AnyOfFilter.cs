@@ -182,9 +182,9 @@ namespace Pellenex.MassMotion {
     ///    Clone the filter (copy)
     ///  
     public override AgentFilter Clone() {
-      // The copy is wrapped through instantiateConcreteAgentFilter with ownership false, the same
-      // as GetChildFilter.
-      AgentFilter ret = (AgentFilter)massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AnyOfFilter_Clone(swigCPtr), false);
+      // The copy is wrapped through instantiateConcreteAgentFilter with ownership true, unlike
+      // GetChildFilter.
+      AgentFilter ret = (AgentFilter)massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AnyOfFilter_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -152,7 +152,7 @@ namespace Pellenex.MassMotion {
     ///  
     public override AgentTest Clone() {
       // Goes through instantiateConcreteAgentTest, so the result is the concrete test type.
-      AgentTest ret = (AgentTest)massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AnyOfTest_Clone(swigCPtr), false);
+      AgentTest ret = (AgentTest)massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AnyOfTest_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -155,7 +155,7 @@ namespace Pellenex.MassMotion {
     public override Transition Clone() {
       // The copy is returned as its concrete Transition subclass via
       // instantiateConcreteTransition.
-      Transition ret = (Transition)massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.AnyOfTransition_Clone(swigCPtr), false);
+      Transition ret = (Transition)massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.AnyOfTransition_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

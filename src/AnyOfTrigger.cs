@@ -175,7 +175,7 @@ namespace Pellenex.MassMotion {
     ///  
     public override Trigger Clone() {
       // The copy comes back through instantiateConcreteTrigger as the concrete trigger type.
-      Trigger ret = (Trigger)massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AnyOfTrigger_Clone(swigCPtr), false);
+      Trigger ret = (Trigger)massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AnyOfTrigger_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -140,7 +140,7 @@ namespace Pellenex.MassMotion {
     ///    Clones the action.
     ///  
     public override AgentAction Clone() {
-      AgentAction ret = (AgentAction)massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ApplyActionAction_Clone(swigCPtr), false);
+      AgentAction ret = (AgentAction)massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ApplyActionAction_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -76,8 +76,8 @@ public class AreaPopulationTally : Tally {
   }
 
   public override Tally Clone() {
-    // The copy is wrapped through instantiateConcreteTally with false as the ownership argument.
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.AreaPopulationTally_Clone(swigCPtr), false);
+    // The copy is wrapped through instantiateConcreteTally with true as the ownership argument.
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.AreaPopulationTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -63,9 +63,9 @@ public class AtPortalTransition : Transition {
   }
 
   public override Transition Clone() {
-    // The copy is wrapped by instantiateConcreteTransition with false passed as ownership and is
+    // The copy is wrapped by instantiateConcreteTransition with true passed as ownership and is
     // returned as the base Transition type.
-    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.AtPortalTransition_Clone(swigCPtr), false);
+    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.AtPortalTransition_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

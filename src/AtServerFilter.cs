@@ -69,8 +69,8 @@ public class AtServerFilter : AgentFilter {
 
   public override AgentFilter Clone() {
     // The clone is returned through instantiateConcreteAgentFilter as the base AgentFilter type,
-    // with false as the ownership argument.
-    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AtServerFilter_Clone(swigCPtr), false);
+    // with true as the ownership argument.
+    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AtServerFilter_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

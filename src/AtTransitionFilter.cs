@@ -72,7 +72,7 @@ public class AtTransitionFilter : AgentFilter {
 
   public override AgentFilter Clone() {
     // Returns the clone as the base AgentFilter type.
-    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AtTransitionFilter_Clone(swigCPtr), false);
+    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AtTransitionFilter_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

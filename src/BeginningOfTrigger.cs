@@ -98,8 +98,8 @@ public class BeginningOfTrigger : Trigger {
   }
 
   public override Trigger Clone() {
-    // The clone is also wrapped with the ownership flag false.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.BeginningOfTrigger_Clone(swigCPtr), false);
+    // The clone is wrapped with the ownership flag true.
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.BeginningOfTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -88,8 +88,8 @@ public class BetweenObjectsTransition : Transition {
   }
 
   public override Transition Clone() {
-    // The clone is wrapped with the ownership flag false, unlike the GlobalId getters.
-    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.BetweenObjectsTransition_Clone(swigCPtr), false);
+    // The clone is wrapped with the ownership flag true, like the GlobalId getters.
+    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.BetweenObjectsTransition_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -104,7 +104,7 @@ public class BlockingTrigger : Trigger {
   }
 
   public override Trigger Clone() {
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.BlockingTrigger_Clone(swigCPtr), false);
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.BlockingTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -58,7 +58,7 @@ public class ClearColorAction : AgentAction {
   }
 
   public override AgentAction Clone() {
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ClearColorAction_Clone(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ClearColorAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -57,7 +57,7 @@ public class ClearHistoryAction : AgentAction {
   }
 
   public override AgentAction Clone() {
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ClearHistoryAction_Clone(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ClearHistoryAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

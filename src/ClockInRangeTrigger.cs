@@ -88,7 +88,7 @@ public class ClockInRangeTrigger : Trigger {
   }
 
   public override Trigger Clone() {
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.ClockInRangeTrigger_Clone(swigCPtr), false);
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.ClockInRangeTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -138,7 +138,7 @@ public class CompoundFilter : AgentFilter {
   /// instantiateConcreteAgentFilter.
   /// </summary>
   public override AgentFilter Clone() {
-    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.CompoundFilter_Clone(swigCPtr), false);
+    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.CompoundFilter_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -131,7 +131,7 @@ public class CompoundTest : AgentTest {
   /// The copy is returned as its concrete AgentTest subtype.
   /// </summary>
   public override AgentTest Clone() {
-    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.CompoundTest_Clone(swigCPtr), false);
+    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.CompoundTest_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

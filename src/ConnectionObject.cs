@@ -141,9 +141,9 @@ public class ConnectionObject : WalkableObject {
   }
 
   public AgentAction GetBallEnterActionCopy() {
-    // When wrapping the result, this passes false where the goal-line, bank and perimeter getters
-    // pass true.
-    global::Pellenex.MassMotion.AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ConnectionObject_GetBallEnterActionCopy(swigCPtr), false);
+    // When wrapping the result, this passes true, as the goal-line, bank and perimeter getters
+    // do.
+    global::Pellenex.MassMotion.AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ConnectionObject_GetBallEnterActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -161,7 +161,7 @@ public class ConnectionObject : WalkableObject {
   }
 
   public AgentAction GetBallExitActionCopy() {
-    global::Pellenex.MassMotion.AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ConnectionObject_GetBallExitActionCopy(swigCPtr), false);
+    global::Pellenex.MassMotion.AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ConnectionObject_GetBallExitActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -178,7 +178,7 @@ public class ConnectionObject : WalkableObject {
   }
 
   public AgentAction GetBoxEnterActionCopy() {
-    global::Pellenex.MassMotion.AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ConnectionObject_GetBoxEnterActionCopy(swigCPtr), false);
+    global::Pellenex.MassMotion.AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ConnectionObject_GetBoxEnterActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -195,7 +195,7 @@ public class ConnectionObject : WalkableObject {
   }
 
   public AgentAction GetBoxExitActionCopy() {
-    global::Pellenex.MassMotion.AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ConnectionObject_GetBoxExitActionCopy(swigCPtr), false);
+    global::Pellenex.MassMotion.AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ConnectionObject_GetBoxExitActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -107,10 +107,10 @@ public class DelayedTrigger : Trigger {
   }
 
   /// <summary>
-  /// Clone is also wrapped with false as its ownership argument.
+  /// Clone is wrapped with true as its ownership argument.
   /// </summary>
   public override Trigger Clone() {
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.DelayedTrigger_Clone(swigCPtr), false);
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.DelayedTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -144,7 +144,7 @@ public class DoUntilTestFailsAction : AgentAction {
   }
 
   public override AgentAction Clone() {
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.DoUntilTestFailsAction_Clone(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.DoUntilTestFailsAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

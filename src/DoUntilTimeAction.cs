@@ -146,8 +146,8 @@ public class DoUntilTimeAction : AgentAction {
   }
 
   public override AgentAction Clone() {
-    // The clone is wrapped with ownership false, as the other getters here are.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.DoUntilTimeAction_Clone(swigCPtr), false);
+    // The clone is wrapped with ownership true.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.DoUntilTimeAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

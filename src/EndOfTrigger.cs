@@ -86,7 +86,7 @@ public class EndOfTrigger : Trigger {
   }
 
   public override Trigger Clone() {
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.EndOfTrigger_Clone(swigCPtr), false);
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.EndOfTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

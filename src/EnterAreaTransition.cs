@@ -64,7 +64,7 @@ public class EnterAreaTransition : Transition {
   }
 
   public override Transition Clone() {
-    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.EnterAreaTransition_Clone(swigCPtr), false);
+    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.EnterAreaTransition_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -67,7 +67,7 @@ public class EnterServerTransition : Transition {
   }
 
   public override Transition Clone() {
-    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.EnterServerTransition_Clone(swigCPtr), false);
+    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.EnterServerTransition_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

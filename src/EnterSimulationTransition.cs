@@ -66,8 +66,8 @@ public class EnterSimulationTransition : Transition {
   }
 
   public override Transition Clone() {
-    // Passes false here, while GetObject wraps its result with true.
-    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.EnterSimulationTransition_Clone(swigCPtr), false);
+    // Passes true here, as GetObject wraps its result with true.
+    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.EnterSimulationTransition_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -79,7 +79,7 @@ public class EnteredAtTest : AgentTest {
   }
 
   public override AgentTest Clone() {
-    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.EnteredAtTest_Clone(swigCPtr), false);
+    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.EnteredAtTest_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -131,9 +131,9 @@ public class EvacuateZoneAction : AgentAction {
 /// </summary>
 
   public override AgentAction Clone() {
-    // The cloned action is wrapped with an ownership flag of false, unlike the id returned by
+    // The cloned action is wrapped with an ownership flag of true, like the id returned by
     // GetZone.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.EvacuateZoneAction_Clone(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.EvacuateZoneAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -159,8 +159,8 @@ public class EventActiveTest : AgentTest {
 /// </summary>
 
   public override AgentTest Clone() {
-    // The clone is wrapped with an ownership flag of false.
-    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.EventActiveTest_Clone(swigCPtr), false);
+    // The clone is wrapped with an ownership flag of true.
+    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.EventActiveTest_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

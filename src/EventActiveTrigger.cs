@@ -123,8 +123,8 @@ public class EventActiveTrigger : Trigger {
 /// </summary>
 
   public override Trigger Clone() {
-    // The clone is wrapped with an ownership flag of false.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.EventActiveTrigger_Clone(swigCPtr), false);
+    // The clone is wrapped with an ownership flag of true.
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.EventActiveTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

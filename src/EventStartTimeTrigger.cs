@@ -114,8 +114,8 @@ public class EventStartTimeTrigger : Trigger {
 /// </summary>
 
   public override Trigger Clone() {
-    // The clone is wrapped with an ownership flag of false.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.EventStartTimeTrigger_Clone(swigCPtr), false);
+    // The clone is wrapped with an ownership flag of true.
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.EventStartTimeTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

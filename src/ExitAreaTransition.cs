@@ -90,8 +90,8 @@ public class ExitAreaTransition : Transition {
 /// </summary>
 
   public override Transition Clone() {
-    // The clone is wrapped with an ownership flag of false.
-    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.ExitAreaTransition_Clone(swigCPtr), false);
+    // The clone is wrapped with an ownership flag of true.
+    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.ExitAreaTransition_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

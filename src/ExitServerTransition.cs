@@ -68,9 +68,9 @@ namespace Pellenex.MassMotion
 		}
 
 		public override Transition Clone() {
-			// The result is wrapped with false as the ownership flag. Any freeing of the clone
-			// rests with instantiateConcreteTransition.
-			Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.ExitServerTransition_Clone(swigCPtr), false);
+			// The result is wrapped with true as the ownership flag, so the wrapper from
+			// instantiateConcreteTransition frees the clone.
+			Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.ExitServerTransition_Clone(swigCPtr), true);
 			if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
 			return ret;
 		}

@@ -57,9 +57,9 @@ namespace Pellenex.MassMotion
 		}
 
 		public override AgentAction Clone() {
-			// False is passed as the ownership flag, so freeing the clone depends on
+			// True is passed as the ownership flag, so the clone is freed by the wrapper from
 			// instantiateConcreteAgentAction.
-			AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ExitSimulationAction_Clone(swigCPtr), false);
+			AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ExitSimulationAction_Clone(swigCPtr), true);
 			if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
 			return ret;
 		}

@@ -70,9 +70,9 @@ namespace Pellenex.MassMotion
 		}
 
 		public override Transition Clone() {
-			// Ownership false is passed when wrapping the clone, so freeing it is left to
+			// Ownership true is passed when wrapping the clone, so it is freed by the wrapper from
 			// instantiateConcreteTransition.
-			Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.ExitSimulationTransition_Clone(swigCPtr), false);
+			Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.ExitSimulationTransition_Clone(swigCPtr), true);
 			if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
 			return ret;
 		}

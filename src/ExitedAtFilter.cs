@@ -78,9 +78,9 @@ namespace Pellenex.MassMotion
 		}
 
 		public override AgentFilter Clone() {
-			// False is passed as the ownership flag, so who frees the clone is up to
+			// True is passed as the ownership flag, so the clone is freed by the wrapper from
 			// instantiateConcreteAgentFilter.
-			AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.ExitedAtFilter_Clone(swigCPtr), false);
+			AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.ExitedAtFilter_Clone(swigCPtr), true);
 			if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
 			return ret;
 		}

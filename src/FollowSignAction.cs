@@ -219,9 +219,9 @@ public class FollowSignAction : AgentAction {
   /// </returns>
   public override AgentAction Clone() {
     global::System.IntPtr cPtr = massmotionPINVOKE.FollowSignAction_Clone(swigCPtr);
-    // The ownership flag passed is false, so the returned wrapper is not marked as owning the
+    // The ownership flag passed is true, so the returned wrapper is marked as owning the
     // cloned native action.
-    AgentAction ret = (massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, false));
+    AgentAction ret = (massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true));
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -134,7 +134,7 @@ public class GateStateTest : AgentTest {
   /// derived object.
   /// </summary>
   public override AgentTest Clone() {
-    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.GateStateTest_Clone(swigCPtr), false);
+    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.GateStateTest_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -102,7 +102,7 @@ public class GateStateTrigger : Trigger {
   /// pointer.
   /// </summary>
   public override Trigger Clone() {
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.GateStateTrigger_Clone(swigCPtr), false);
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.GateStateTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -120,8 +120,8 @@ public class IfThenElseAction : AgentAction {
   }
 
   public override AgentAction Clone() {
-    // The result is wrapped through instantiateConcreteAgentAction with ownership false.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.IfThenElseAction_Clone(swigCPtr), false);
+    // The result is wrapped through instantiateConcreteAgentAction with ownership true.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.IfThenElseAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

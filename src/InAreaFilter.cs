@@ -72,8 +72,8 @@ public class InAreaFilter : AgentFilter {
   }
 
   public override AgentFilter Clone() {
-    // The result is wrapped through instantiateConcreteAgentFilter with ownership false.
-    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.InAreaFilter_Clone(swigCPtr), false);
+    // The result is wrapped through instantiateConcreteAgentFilter with ownership true.
+    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.InAreaFilter_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -78,7 +78,7 @@ public class InTripFilter : AgentFilter {
   /// The clone is rebuilt as its concrete AgentFilter subclass from the native pointer.
   /// </summary>
   public override AgentFilter Clone() {
-    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.InTripFilter_Clone(swigCPtr), false);
+    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.InTripFilter_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

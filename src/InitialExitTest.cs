@@ -83,7 +83,7 @@ public class InitialExitTest : AgentTest {
   }
 
   public override AgentTest Clone() {
-    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.InitialExitTest_Clone(swigCPtr), false);
+    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.InitialExitTest_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

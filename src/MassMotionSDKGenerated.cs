@@ -317,9 +317,9 @@ public class Portal : NetworkObject {
   }
 
   public AgentAction GetEnterActionCopy() {
-    // The wrapper is created with ownership false, so Dispose on it only drops the handle and
-    // never deletes the native action.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Portal_GetEnterActionCopy(swigCPtr), false);
+    // The wrapper is created with ownership true, so Dispose on it deletes the native copy of the
+    // action.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Portal_GetEnterActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -337,9 +337,9 @@ public class Portal : NetworkObject {
   }
 
   public AgentAction GetWaypointActionCopy() {
-    // The wrapper is created with ownership false, so disposing it never deletes the native
+    // The wrapper is created with ownership true, so disposing it deletes the native copy of the
     // action.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Portal_GetWaypointActionCopy(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Portal_GetWaypointActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -528,9 +528,9 @@ public class Profile : SimObject {
   }
 
   public AgentAction GetInitialActionCopy() {
-    // The wrapper is created with ownership false, so Dispose on it does not delete the native
+    // The wrapper is created with ownership true, so Dispose on it deletes the native copy of the
     // action.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Profile_GetInitialActionCopy(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Profile_GetInitialActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -103,8 +103,8 @@ public class AgentAction : IDisposable {
   }
 
   public virtual AgentAction Clone() {
-    // The clone is wrapped with ownership false, so disposing it does not delete the native copy.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.AgentAction_Clone(swigCPtr), false);
+    // The clone is wrapped with ownership true, so disposing it deletes the native copy.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.AgentAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -149,7 +149,7 @@ public class MinTally : Tally {
   }
 
   public override Tally Clone() {
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.MinTally_Clone(swigCPtr), false);
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.MinTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

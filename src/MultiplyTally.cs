@@ -138,7 +138,7 @@ public class MultiplyTally : Tally {
   }
 
   public override Tally Clone() {
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.MultiplyTally_Clone(swigCPtr), false);
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.MultiplyTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -95,7 +95,7 @@ public class NamedTally : Tally {
   }
 
   public override Tally Clone() {
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.NamedTally_Clone(swigCPtr), false);
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.NamedTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -59,7 +59,7 @@ public class NeverTrigger : Trigger {
   public override Trigger Clone() {
     // The result is typed as Trigger, and its concrete wrapper is picked by
     // instantiateConcreteTrigger rather than fixed here.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.NeverTrigger_Clone(swigCPtr), false);
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.NeverTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -124,7 +124,7 @@ public class NoneOfFilter : AgentFilter {
   public override AgentFilter Clone() {
     // The result is typed AgentFilter, and its concrete wrapper is picked by
     // instantiateConcreteAgentFilter.
-    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.NoneOfFilter_Clone(swigCPtr), false);
+    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.NoneOfFilter_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -116,7 +116,7 @@ public class NoneOfTest : AgentTest {
   public override AgentTest Clone() {
     // The result is typed AgentTest, and its concrete wrapper is picked by
     // instantiateConcreteAgentTest.
-    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.NoneOfTest_Clone(swigCPtr), false);
+    AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.NoneOfTest_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

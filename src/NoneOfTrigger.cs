@@ -113,10 +113,10 @@ public class NoneOfTrigger : Trigger
     }
 
     /// <summary>
-    /// The clone wrapper is created with ownership false, like GetChildTriggerAt.
+    /// The clone wrapper is created with ownership true, unlike GetChildTriggerAt.
     /// </summary>
     public override Trigger Clone() {
-      Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.NoneOfTrigger_Clone(swigCPtr), false);
+      Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.NoneOfTrigger_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -107,10 +107,10 @@ public class NotFilter : AgentFilter
     }
 
     /// <summary>
-    /// Created with ownership false, like the other accessors here.
+    /// Created with ownership true, unlike the other accessors here.
     /// </summary>
     public override AgentFilter Clone() {
-      AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.NotFilter_Clone(swigCPtr), false);
+      AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.NotFilter_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -81,10 +81,10 @@ public class NotTest : AgentTest
     }
 
     /// <summary>
-    /// The clone wrapper is created with ownership false.
+    /// The clone wrapper is created with ownership true.
     /// </summary>
     public override AgentTest Clone() {
-      AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.NotTest_Clone(swigCPtr), false);
+      AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.NotTest_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -88,8 +88,8 @@ public class NotTrigger : Trigger
     }
 
     public override Trigger Clone() {
-      // The clone wrapper is created with ownership false.
-      Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.NotTrigger_Clone(swigCPtr), false);
+      // The clone wrapper is created with ownership true.
+      Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.NotTrigger_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -77,7 +77,7 @@ public class OverDurationTriggerRange : TriggerRange {
   /// The result is typed as TriggerRange, so calling GetDurationInSeconds on it needs a cast.
   /// </summary>
   public override TriggerRange Clone() {
-    TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.OverDurationTriggerRange_Clone(swigCPtr), false);
+    TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.OverDurationTriggerRange_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

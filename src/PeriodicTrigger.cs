@@ -210,8 +210,8 @@ public class PeriodicTrigger : Trigger {
    * <returns>A copy of the Trigger.</returns>
    */
   public override Trigger Clone() {
-    // Uses the same false flag as GetChildTriggerAt, not the true the public constructors pass.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.PeriodicTrigger_Clone(swigCPtr), false);
+    // Uses the same true flag as the public constructors, not the false GetChildTriggerAt passes.
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.PeriodicTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

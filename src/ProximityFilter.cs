@@ -84,7 +84,7 @@ public class ProximityFilter : AgentFilter {
   public override AgentFilter Clone() {
     // The clone comes back typed as AgentFilter, so callers must cast to reach the distance and
     // barrier members.
-    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.ProximityFilter_Clone(swigCPtr), false);
+    AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.ProximityFilter_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

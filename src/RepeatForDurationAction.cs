@@ -118,7 +118,7 @@ public class RepeatForDurationAction : AgentAction {
   public override AgentAction Clone() {
     // The clone comes back typed as AgentAction, so callers must cast to reach the duration
     // members.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.RepeatForDurationAction_Clone(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.RepeatForDurationAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

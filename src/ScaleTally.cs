@@ -96,9 +96,9 @@ public class ScaleTally : Tally {
   }
 
   public override Tally Clone() {
-    // The clone is returned through instantiateConcreteTally with the ownership flag false, as
-    // GetTally is.
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.ScaleTally_Clone(swigCPtr), false);
+    // The clone is returned through instantiateConcreteTally with the ownership flag true, unlike
+    // GetTally.
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.ScaleTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

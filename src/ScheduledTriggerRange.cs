@@ -119,7 +119,7 @@ public class ScheduledTriggerRange : TriggerRange {
   }
 
   public override TriggerRange Clone() {
-    TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.ScheduledTriggerRange_Clone(swigCPtr), false);
+    TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.ScheduledTriggerRange_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

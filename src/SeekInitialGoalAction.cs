@@ -66,7 +66,7 @@ public class SeekInitialGoalAction : AgentAction {
 
   public override AgentAction Clone() {
     // The result is typed as AgentAction, so cast it to reach IsEraseRouteHistory.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.SeekInitialGoalAction_Clone(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.SeekInitialGoalAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

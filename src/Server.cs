@@ -355,8 +355,8 @@ public class Server : NetworkObject {
 /// </summary>
 
   public AgentAction GetProcessedActionCopy() {
-    // Built with ownership false, as for the other single-object getters.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Server_GetProcessedActionCopy(swigCPtr), false);
+    // Built with ownership true, unlike the other single-object getters.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Server_GetProcessedActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -389,8 +389,8 @@ public class Server : NetworkObject {
 /// </summary>
 
   public AgentAction GetReleaseActionCopy() {
-    // Built with ownership false, as for the other single-object getters.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Server_GetReleaseActionCopy(swigCPtr), false);
+    // Built with ownership true, unlike the other single-object getters.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Server_GetReleaseActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -116,8 +116,8 @@ public class ServerQueueAndApproachTally : Tally {
   }
 
   public override Tally Clone() {
-    // Built with ownership false and returned as the base Tally type.
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.ServerQueueAndApproachTally_Clone(swigCPtr), false);
+    // Built with ownership true and returned as the base Tally type.
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.ServerQueueAndApproachTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

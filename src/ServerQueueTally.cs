@@ -74,8 +74,8 @@ public class ServerQueueTally : Tally {
   }
 
   public override Tally Clone() {
-    // Unlike the constructors, this passes false as the ownership flag.
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.ServerQueueTally_Clone(swigCPtr), false);
+    // Like the constructors, this passes true as the ownership flag.
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.ServerQueueTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -93,8 +93,8 @@ public class ServerStateTrigger : Trigger {
   }
 
   public override Trigger Clone() {
-    // The clone comes back typed as the base Trigger, with false passed as its ownership flag.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.ServerStateTrigger_Clone(swigCPtr), false);
+    // The clone comes back typed as the base Trigger, with true passed as its ownership flag.
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.ServerStateTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

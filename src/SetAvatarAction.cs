@@ -66,8 +66,8 @@ public class SetAvatarAction : AgentAction {
   }
 
   public override AgentAction Clone() {
-    // The result is typed as the base AgentAction, with false as the ownership flag.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.SetAvatarAction_Clone(swigCPtr), false);
+    // The result is typed as the base AgentAction, with true as the ownership flag.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.SetAvatarAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

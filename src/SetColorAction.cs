@@ -71,8 +71,8 @@ public class SetColorAction : AgentAction {
   }
 
   public override AgentAction Clone() {
-    // The result is typed as the base AgentAction, with false as the ownership flag.
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.SetColorAction_Clone(swigCPtr), false);
+    // The result is typed as the base AgentAction, with true as the ownership flag.
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.SetColorAction_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

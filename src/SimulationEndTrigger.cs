@@ -79,7 +79,7 @@ public class SimulationEndTrigger : Trigger {
   public override Trigger Clone() {
     // The clone is wrapped through instantiateConcreteTrigger, so callers receive it typed as
     // Trigger.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.SimulationEndTrigger_Clone(swigCPtr), false);
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.SimulationEndTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -77,7 +77,7 @@ public class SimulationStartTrigger : Trigger {
   public override Trigger Clone() {
     // The declared type is Trigger, so callers that need SimulationStartTrigger members must cast
     // the result.
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.SimulationStartTrigger_Clone(swigCPtr), false);
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.SimulationStartTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

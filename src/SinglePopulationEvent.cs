@@ -77,8 +77,8 @@ namespace Pellenex.MassMotion {
     }
 
     public AgentAction GetInitialActionCopy() {
-      // Wrapped with ownership false, so disposing the result does not delete the native action.
-      AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.SinglePopulationEvent_GetInitialActionCopy(swigCPtr), false);
+      // Wrapped with ownership true, so disposing the result deletes the native action.
+      AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.SinglePopulationEvent_GetInitialActionCopy(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -121,10 +121,10 @@ namespace Pellenex.MassMotion {
     }
 
     /// <summary>
-    /// The clone is wrapped with ownership false, so disposing it never deletes the native clone.
+    /// The clone is wrapped with ownership true, so disposing it deletes the native clone.
     /// </summary>
     public override AgentFilter Clone() {
-      AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.SpeedFilter_Clone(swigCPtr), false);
+      AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.SpeedFilter_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -79,7 +79,7 @@ namespace Pellenex.MassMotion {
         }
     	  
         public override Tally Clone() {
-            Tally ret = Pellenex.MassMotion.massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.SurfaceAreaTally_Clone(swigCPtr), false);
+            Tally ret = Pellenex.MassMotion.massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.SurfaceAreaTally_Clone(swigCPtr), true);
             if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }

@@ -91,11 +91,11 @@ namespace Pellenex.MassMotion {
         }
 
         /// <summary>
-        /// The clone is wrapped with ownership false, unlike the objects built by the constructors,
+        /// The clone is wrapped with ownership true, like the objects built by the constructors,
         /// which pass true.
         /// </summary>
         public override AgentTest Clone() {
-            AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.TallyTest_Clone(swigCPtr), false);
+            AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.TallyTest_Clone(swigCPtr), true);
             if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }

@@ -96,10 +96,10 @@ namespace Pellenex.MassMotion {
         }
 
         /// <summary>
-        /// The clone is wrapped with ownership false, while the constructors pass true.
+        /// The clone is wrapped with ownership true, as the constructors pass.
         /// </summary>
         public override Trigger Clone() {
-            Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.TallyTrigger_Clone(swigCPtr), false);
+            Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.TallyTrigger_Clone(swigCPtr), true);
             if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }

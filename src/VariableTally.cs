@@ -64,9 +64,9 @@ namespace Pellenex.MassMotion {
     }
 
     public override Tally Clone() {
-      // The clone is wrapped by instantiateConcreteTally with false as the ownership argument, and
+      // The clone is wrapped by instantiateConcreteTally with true as the ownership argument, and
       // is returned as the base Tally type.
-      Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.VariableTally_Clone(swigCPtr), false);
+      Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.VariableTally_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

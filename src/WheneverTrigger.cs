@@ -94,11 +94,11 @@ public class WheneverTrigger : Trigger {
   }
 
   /// <summary>
-  /// The clone is also wrapped with ownership false, so disposing it leaves the native copy in
-  /// place.
+  /// The clone is wrapped with ownership true, so disposing it deletes the native
+  /// copy.
   /// </summary>
   public override Trigger Clone() {
-    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.WheneverTrigger_Clone(swigCPtr), false);
+    Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.WheneverTrigger_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

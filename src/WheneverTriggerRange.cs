@@ -71,11 +71,11 @@ public class WheneverTriggerRange : TriggerRange {
   }
 
   /// <summary>
-  /// The returned range is wrapped with ownership false, so disposing it does not delete the native
+  /// The returned range is wrapped with ownership true, so disposing it deletes the native
   /// clone.
   /// </summary>
   public override TriggerRange Clone() {
-    TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.WheneverTriggerRange_Clone(swigCPtr), false);
+    TriggerRange ret = massmotionPINVOKE.instantiateConcreteTriggerRange(massmotionPINVOKE.WheneverTriggerRange_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -110,11 +110,11 @@ public class Zone : Group {
   }
 
   /// <summary>
-  /// Wrapped with ownership false, so disposing the returned action does not delete the native
+  /// Wrapped with ownership true, so disposing the returned action deletes the native
   /// object.
   /// </summary>
   public AgentAction GetEnterActionCopy() {
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Zone_GetEnterActionCopy(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Zone_GetEnterActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -131,11 +131,11 @@ public class Zone : Group {
   }
 
   /// <summary>
-  /// Wrapped with ownership false, like the enter action, so disposal leaves the native object
-  /// alone.
+  /// Wrapped with ownership true, like the enter action, so disposal deletes the native
+  /// copy.
   /// </summary>
   public AgentAction GetExitActionCopy() {
-    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Zone_GetExitActionCopy(swigCPtr), false);
+    AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.Zone_GetExitActionCopy(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -57,7 +57,7 @@ public class Transition : IDisposable {
   }
 
   public virtual Transition Clone() {
-    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.Transition_Clone(swigCPtr), false);
+    Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.Transition_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

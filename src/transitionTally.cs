@@ -64,11 +64,11 @@ public class TransitionTally : Tally {
   }
 
   /// <summary>
-  /// Clone and GetTransition pass false as the ownership argument to the instantiate helpers,
-  /// unlike the public constructors, which pass true.
+  /// Clone passes true as the ownership argument to the instantiate helper, as the public
+  /// constructors do; GetTransition passes false.
   /// </summary>
   public override Tally Clone() {
-    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.TransitionTally_Clone(swigCPtr), false);
+    Tally ret = massmotionPINVOKE.instantiateConcreteTally(massmotionPINVOKE.TransitionTally_Clone(swigCPtr), true);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
