@@ -84,9 +84,9 @@ public class AddTally : Tally {
     // Resizing a null array allocates array.size slots. A size of 0 gives an empty list.
     Array.Resize(ref cPtrArray, array.size);
     Marshal.Copy(array.items, cPtrArray, 0, array.size);
-    // Each element is wrapped as an owned base Tally, not through instantiateConcreteTally as
+    // Each element is wrapped as an owned concrete Tally, through instantiateConcreteTally as
     // GetChildTally does.
-    return cPtrArray.Select(cPtr => new Tally(cPtr, true)).ToList();
+    return cPtrArray.Select(cPtr => massmotionPINVOKE.instantiateConcreteTally(cPtr, true)).ToList();
   }
 
   public void SetChildTally(int tallyIndex, Tally tally) {

@@ -82,9 +82,8 @@ public class AgentFilter : IDisposable {
   }
 
   /// <summary>
-  /// These wrappers are built directly as AgentFilter and own their pointers. GetChildFilter
-  /// instead goes through instantiateConcreteAgentFilter, so its results may be a different wrapper
-  /// type.
+  /// These wrappers are built through instantiateConcreteAgentFilter, as GetChildFilter is, and
+  /// own their pointers.
   /// </summary>
   public virtual System.Collections.Generic.List<AgentFilter> GetChildFilters() {
     massmotionPINVOKE.SizedArray ret = massmotionPINVOKE.AgentFilter_GetChildFilters(swigCPtr);
@@ -93,7 +92,7 @@ public class AgentFilter : IDisposable {
     System.Array.Resize(ref arr, ret.size);
     Marshal.Copy(ret.items, arr, 0, ret.size);
     // With ret.size 2, two pointers are copied and two owning wrappers are created.
-    return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(arr, cPtr => new AgentFilter(cPtr, true)));
+    return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(arr, cPtr => massmotionPINVOKE.instantiateConcreteAgentFilter(cPtr, true)));
   }
 
   public System.Collections.Generic.List<AgentFilter> GetAllNestedChildFilters() {
@@ -102,7 +101,7 @@ public class AgentFilter : IDisposable {
     IntPtr[] arr = null;
     System.Array.Resize(ref arr, ret.size);
     Marshal.Copy(ret.items, arr, 0, ret.size);
-    return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(arr, cPtr => new AgentFilter(cPtr, true)));
+    return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(arr, cPtr => massmotionPINVOKE.instantiateConcreteAgentFilter(cPtr, true)));
   }
 
   /// <summary>

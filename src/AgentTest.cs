@@ -71,9 +71,9 @@ namespace Pellenex.MassMotion {
         }
 
         /// <summary>
-        /// Every entry is built as a plain AgentTest that owns its pointer and deletes it on
-        /// dispose or finalization, unlike GetChildTest. Entries are not turned into a concrete
-        /// test type. A size of 0 yields an empty list; a size of 3 copies three pointers into
+        /// Every entry is built as a concrete AgentTest that owns its pointer and deletes it on
+        /// dispose or finalization, unlike GetChildTest. Entries go through
+        /// instantiateConcreteAgentTest. A size of 0 yields an empty list; a size of 3 copies three pointers into
         /// three wrappers.
         /// </summary>
         public virtual global::System.Collections.Generic.List<global::Pellenex.MassMotion.AgentTest> GetChildTests() {
@@ -82,7 +82,7 @@ namespace Pellenex.MassMotion {
             IntPtr[] array = null;
             Array.Resize(ref array, result.size);
             Marshal.Copy(result.items, array, 0, result.size);
-            return array.Select(cPtr => new AgentTest(cPtr, true)).ToList();
+            return array.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentTest(cPtr, true)).ToList();
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Pellenex.MassMotion {
             IntPtr[] array = null;
             Array.Resize(ref array, result.size);
             Marshal.Copy(result.items, array, 0, result.size);
-            return array.Select(cPtr => new AgentTest(cPtr, true)).ToList();
+            return array.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentTest(cPtr, true)).ToList();
         }
     }
 }

@@ -111,9 +111,9 @@ namespace Pellenex.MassMotion {
       IntPtr[] arr = null;
       Array.Resize(ref arr, results.size);
       Marshal.Copy(results.items, arr, 0, results.size);
-      // Children are wrapped as plain AgentTest objects that own their pointers. Unlike
-      // GetChildTest, they are not passed through instantiateConcreteAgentTest.
-      return arr.Select(cPtr => new AgentTest(cPtr, true)).ToList();
+      // Children are wrapped as concrete AgentTest objects that own their pointers. Like
+      // GetChildTest, they are passed through instantiateConcreteAgentTest.
+      return arr.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentTest(cPtr, true)).ToList();
     }
 
     public void SetChildTest(int testIndex, AgentTest agentTest) {

@@ -104,9 +104,9 @@ namespace Pellenex.MassMotion {
       IntPtr[] arr = null;
       Array.Resize(ref arr, results.size);
       Marshal.Copy(results.items, arr, 0, results.size);
-      // Each child is wrapped as a plain Trigger that owns its pointer, not as a concrete
-      // subclass, unlike GetChildTriggerAt.
-      return arr.Select(cPtr => new Trigger(cPtr, true)).ToList();
+      // Each child is wrapped as its concrete Trigger subclass and owns its pointer, as
+      // GetChildTriggerAt wraps it.
+      return arr.Select(cPtr => massmotionPINVOKE.instantiateConcreteTrigger(cPtr, true)).ToList();
     }
 
     public override

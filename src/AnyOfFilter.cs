@@ -115,9 +115,9 @@ namespace Pellenex.MassMotion {
             Array.Resize(ref unmmanagedRet, returnValue.size);
             global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
 
-            // Each element is a base AgentFilter wrapper, not the concrete subclass, created with
-            // ownership true. Use GetChildFilter(i) to get a concrete-typed child.
-            return Enumerable.Select(unmmanagedRet, cPtr => new AgentFilter(cPtr , true)).ToList();
+            // Each element is a wrapper of the concrete subclass, created with ownership true, as
+            // GetChildFilter(i) gives a concrete-typed child.
+            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteAgentFilter(cPtr, true)).ToList();
     }
 
     

@@ -104,9 +104,9 @@ namespace Pellenex.MassMotion {
             Array.Resize(ref unmmanagedRet, returnValue.size);
             global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
 
-            // The wrappers are plain AgentTest, not concrete subclasses, and each is created with
-            // ownership true.
-            return Enumerable.Select(unmmanagedRet, cPtr => new AgentTest(cPtr , true)).ToList();
+            // The wrappers are concrete AgentTest subclasses, and each is created with ownership
+            // true.
+            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteAgentTest(cPtr, true)).ToList();
     }
 
     

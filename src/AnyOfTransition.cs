@@ -95,9 +95,9 @@ namespace Pellenex.MassMotion {
             Array.Resize(ref unmmanagedRet, returnValue.size);
             global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
 
-            // Elements are base Transition wrappers created with ownership true.
-            // GetChildTransition(i) returns the concrete type instead.
-            return Enumerable.Select(unmmanagedRet, cPtr => new Transition(cPtr , true)).ToList();
+            // Elements are concrete Transition wrappers created with ownership true, the type that
+            // GetChildTransition(i) returns.
+            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteTransition(cPtr, true)).ToList();
     }
 
     

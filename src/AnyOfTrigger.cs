@@ -106,9 +106,9 @@ namespace Pellenex.MassMotion {
             Array.Resize(ref unmmanagedRet, returnValue.size);
             global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
 
-            // Each element is a base Trigger wrapper with ownership true, not the concrete
-            // subclass returned by GetChildTriggerAt.
-            return Enumerable.Select(unmmanagedRet, cPtr => new Trigger(cPtr , true)).ToList();
+            // Each element is a Trigger wrapper with ownership true, of the concrete subclass
+            // returned by GetChildTriggerAt.
+            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteTrigger(cPtr, true)).ToList();
     }
 
     

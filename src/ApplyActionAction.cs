@@ -103,9 +103,9 @@ namespace Pellenex.MassMotion {
             Array.Resize(ref unmmanagedRet, returnValue.size);
             global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
 
-            // Base AgentAction wrappers with ownership true. GetAppliedAction and GetChildAction
-            // return the concrete type instead.
-            return Enumerable.Select(unmmanagedRet, cPtr => new AgentAction(cPtr , true)).ToList();
+            // Concrete AgentAction wrappers with ownership true, the type GetAppliedAction and
+            // GetChildAction return.
+            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true)).ToList();
     }
 
     

@@ -86,9 +86,9 @@ public class ChooseFromSetAction : AgentAction {
     // Resizing a null array makes one with exactly tmp.size slots.
     Array.Resize(ref itemCPtrs, tmp.size);
     System.Runtime.InteropServices.Marshal.Copy(tmp.items, itemCPtrs, 0, tmp.size);
-    // Each item is a plain AgentAction, not its concrete subtype, so casting an item to
-    // ChooseFromSetAction fails.
-    return itemCPtrs.Select(cPtr => new AgentAction(cPtr, true)).ToList();
+    // Each item is wrapped as its concrete subtype, so an item made as a ChooseFromSetAction
+    // casts to it.
+    return itemCPtrs.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true)).ToList();
   }
 
   public void SetChildAction(int actionIndex, AgentAction agentAction) {

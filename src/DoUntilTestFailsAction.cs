@@ -90,8 +90,8 @@ public class DoUntilTestFailsAction : AgentAction {
     IntPtr[] list = null;
     Array.Resize(ref list, cPtr.size);
     Marshal.Copy(cPtr.items, list, 0, cPtr.size);
-    // Unlike GetChildAction, each element becomes a plain AgentAction that owns its pointer.
-    return list.Select(itemPtr => new AgentAction(itemPtr, true)).ToList<AgentAction>();
+    // Unlike GetChildAction, each element becomes a concrete AgentAction that owns its pointer.
+    return list.Select(itemPtr => massmotionPINVOKE.instantiateConcreteAgentAction(itemPtr, true)).ToList<AgentAction>();
   }
 
   public AgentAction GetDoAction() {

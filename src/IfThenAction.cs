@@ -76,9 +76,9 @@ public class IfThenAction : AgentAction {
     IntPtr[] cPtrs = null;
     Array.Resize(ref cPtrs, agentActionCPtrs.size);
     Marshal.Copy(agentActionCPtrs.items, cPtrs, 0, agentActionCPtrs.size);
-    // Unlike GetChildAction, each entry is wrapped as the AgentAction base type with ownership
+    // Unlike GetChildAction, each entry is wrapped as its concrete type with ownership
     // true. An empty native array gives an empty list.
-    return cPtrs.Select(cPtr => new AgentAction(cPtr, true)).ToList();
+    return cPtrs.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true)).ToList();
   }
 
   public AgentAction GetThenAction() {

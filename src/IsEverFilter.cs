@@ -66,9 +66,8 @@ public class IsEverFilter : AgentFilter {
   }
 
   /// <summary>
-  /// Items are wrapped as plain AgentFilter, not as the concrete subclass that GetChildFilter
-  /// builds. A type test against a subclass is therefore false for every item in this list. Each
-  /// item owns its native pointer.
+  /// Items are wrapped as the concrete subclass that GetChildFilter builds. Each item owns its
+  /// native pointer.
   /// </summary>
   public override List<AgentFilter> GetChildFilters() {
     massmotionPINVOKE.SizedArray p = massmotionPINVOKE.IsEverFilter_GetChildFilters(swigCPtr);
@@ -77,7 +76,7 @@ public class IsEverFilter : AgentFilter {
       global::System.IntPtr[] vetPtr = null;
       Array.Resize(ref vetPtr, p.size);
       System.Runtime.InteropServices.Marshal.Copy(p.items, vetPtr, 0, p.size);
-      IEnumerable<AgentFilter> childFiltersEnumerable = vetPtr.Select(cPtr => new AgentFilter(cPtr, true));
+      IEnumerable<AgentFilter> childFiltersEnumerable = vetPtr.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentFilter(cPtr, true));
       return childFiltersEnumerable.ToList();
     }
 

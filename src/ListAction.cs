@@ -86,7 +86,7 @@ namespace Pellenex.MassMotion
         }
 
         /// <summary>
-        /// This differs from GetChildAction. Each element is wrapped as a plain AgentAction with
+        /// This differs from GetChildAction. Each element is wrapped as a concrete AgentAction with
         /// ownership, so every returned item frees its handle on Dispose or finalization.
         /// </summary>
         public override List<AgentAction> GetChildActions()
@@ -98,7 +98,7 @@ namespace Pellenex.MassMotion
             // A size of zero gives an empty array and so an empty list.
             System.IntPtr[] handles = new System.IntPtr[array.size];
             System.Runtime.InteropServices.Marshal.Copy(array.items, handles, 0, array.size);
-            return handles.Select(cPtr => new AgentAction(cPtr, true)).ToList();
+            return handles.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true)).ToList();
         }
 
         public ListActionAssignment GetListActionAssignment()

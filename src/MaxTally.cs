@@ -79,7 +79,7 @@ public class MaxTally : Tally {
       Array.Resize(ref items, ret.size);
       Marshal.Copy(ret.items, items, 0, ret.size);
       // Each returned wrapper owns its pointer and deletes it when disposed.
-      return items.Select(cPtr => new Tally(cPtr, true)).ToList();
+      return items.Select(cPtr => massmotionPINVOKE.instantiateConcreteTally(cPtr, true)).ToList();
   }
 
   public void SetChildTally(int tallyIndex, Tally tally) {

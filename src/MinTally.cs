@@ -113,9 +113,8 @@ public class MinTally : Tally {
   }
 
   /// <summary>
-  /// Elements are wrapped as plain Tally objects that own their handles, not as concrete
-  /// subclasses, so an element never tests as MinTally. GetChildTally builds its result through
-  /// instantiateConcreteTally instead.
+  /// Elements are wrapped as concrete Tally objects that own their handles, built through
+  /// instantiateConcreteTally as GetChildTally builds its result.
   /// </summary>
   public override System.Collections.Generic.List<Tally> GetChildTallies() {
     massmotionPINVOKE.SizedArray sarr = massmotionPINVOKE.MinTally_GetChildTallies(swigCPtr);
@@ -125,7 +124,7 @@ public class MinTally : Tally {
     // Sized to sarr.size, so a size of 0 gives an empty list.
     Array.Resize(ref items, sarr.size);
     Marshal.Copy(sarr.items, items, 0, sarr.size);
-    return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, (IntPtr cPtr) => new Tally(cPtr, true)));
+    return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, (IntPtr cPtr) => massmotionPINVOKE.instantiateConcreteTally(cPtr, true)));
   }
 
   public void SetChildTally(int tallyIndex, Tally tally) {

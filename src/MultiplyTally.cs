@@ -98,8 +98,8 @@ public class MultiplyTally : Tally {
   }
 
   /// <summary>
-  /// Elements come back as plain Tally objects owning their handles, not as concrete subclasses,
-  /// unlike GetFirstTally and GetSecondTally.
+  /// Elements come back as concrete Tally objects owning their handles, like GetFirstTally and
+  /// GetSecondTally.
   /// </summary>
   public override System.Collections.Generic.List<Tally> GetChildTallies() {
     massmotionPINVOKE.SizedArray sarr = massmotionPINVOKE.MultiplyTally_GetChildTallies(swigCPtr);
@@ -109,7 +109,7 @@ public class MultiplyTally : Tally {
     // An array of size 0 gives an empty list.
     Array.Resize(ref items, sarr.size);
     Marshal.Copy(sarr.items, items, 0, sarr.size);
-    return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, (IntPtr cPtr) => new Tally(cPtr, true)));
+    return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, (IntPtr cPtr) => massmotionPINVOKE.instantiateConcreteTally(cPtr, true)));
   }
 
   public Tally GetFirstTally() {

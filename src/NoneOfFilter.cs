@@ -74,8 +74,8 @@ public class NoneOfFilter : AgentFilter {
   }
 
   /// <summary>
-  /// Elements are wrapped with new AgentFilter, so their runtime type is always AgentFilter itself,
-  /// unlike the result of GetChildFilter.
+  /// Elements are wrapped through instantiateConcreteAgentFilter, so their runtime type is the
+  /// concrete subclass, like the result of GetChildFilter.
   /// </summary>
   public override List<AgentFilter> GetChildFilters() {
     massmotionPINVOKE.SizedArray ptr = massmotionPINVOKE.NoneOfFilter_GetChildFilters(swigCPtr);
@@ -84,7 +84,7 @@ public class NoneOfFilter : AgentFilter {
     IntPtr[] c_ptrs = null;
     System.Array.Resize(ref c_ptrs, ptr.size);
     Marshal.Copy(ptr.items, c_ptrs, 0, ptr.size);
-    return c_ptrs.Select(cPtr => new AgentFilter(cPtr, true)).ToList();
+    return c_ptrs.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentFilter(cPtr, true)).ToList();
   }
 
   /// <summary>

@@ -76,8 +76,8 @@ public class NoneOfTest : AgentTest {
   }
 
   /// <summary>
-  /// Elements are wrapped with new AgentTest, so their runtime type is always AgentTest itself,
-  /// unlike the result of GetChildTest.
+  /// Elements are wrapped through instantiateConcreteAgentTest, so their runtime type is the
+  /// concrete subclass, like the result of GetChildTest.
   /// </summary>
   public override List<AgentTest> GetChildTests() {
     massmotionPINVOKE.SizedArray ptr = massmotionPINVOKE.NoneOfTest_GetChildTests(swigCPtr);
@@ -86,7 +86,7 @@ public class NoneOfTest : AgentTest {
     IntPtr[] c_ptrs = null;
     System.Array.Resize(ref c_ptrs, ptr.size);
     Marshal.Copy(ptr.items, c_ptrs, 0, ptr.size);
-    return c_ptrs.Select(cPtr => new AgentTest(cPtr, true)).ToList();
+    return c_ptrs.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentTest(cPtr, true)).ToList();
   }
 
   /// <summary>

@@ -73,8 +73,8 @@ public class NoneOfTrigger : Trigger
     }
 
     /// <summary>
-    /// Unlike GetChildTriggerAt, each item comes back as a plain Trigger rather than its concrete
-    /// subclass, and each wrapper owns its handle.
+    /// Like GetChildTriggerAt, each item comes back as its concrete Trigger subclass, and each
+    /// wrapper owns its handle.
     /// </summary>
     public override System.Collections.Generic.List<Trigger> GetChildTriggers() {
       massmotionPINVOKE.SizedArray array = massmotionPINVOKE.NoneOfTrigger_GetChildTriggers(swigCPtr);
@@ -83,7 +83,7 @@ public class NoneOfTrigger : Trigger
       // Resizing a null array allocates one of array.size. A size of zero gives an empty list.
       System.Array.Resize(ref items, array.size);
       System.Runtime.InteropServices.Marshal.Copy(array.items, items, 0, array.size);
-      return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, cPtr => new Trigger(cPtr, true)));
+      return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, cPtr => massmotionPINVOKE.instantiateConcreteTrigger(cPtr, true)));
     }
 
     public override bool IsValidChild(Trigger trigger) {

@@ -79,7 +79,7 @@ public class NotFilter : AgentFilter
     }
 
     /// <summary>
-    /// Items are plain AgentFilter wrappers that each own their handle, unlike the concrete,
+    /// Items are concrete AgentFilter wrappers that each own their handle, unlike the
     /// non-owning result of GetChildFilter.
     /// </summary>
     public override System.Collections.Generic.List<AgentFilter> GetChildFilters() {
@@ -89,7 +89,7 @@ public class NotFilter : AgentFilter
       // A size of zero yields an empty array and list.
       System.Array.Resize(ref items, array.size);
       System.Runtime.InteropServices.Marshal.Copy(array.items, items, 0, array.size);
-      return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, cPtr => new AgentFilter(cPtr, true)));
+      return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, cPtr => massmotionPINVOKE.instantiateConcreteAgentFilter(cPtr, true)));
     }
 
     /// <summary>

@@ -78,9 +78,9 @@ public class RepeatForCountAction : AgentAction {
     IntPtr[] items = null;
     Array.Resize(ref items, tmp.size);
     Marshal.Copy(tmp.items, items, 0, tmp.size);
-    // Each element is wrapped as a plain AgentAction, not a concrete subclass, so casting an
-    // element to a specific action type fails.
-    return items.Select(cPtr => new AgentAction(cPtr, true)).ToList();
+    // Each element is wrapped as its concrete AgentAction subclass, so an element casts to its
+    // action type.
+    return items.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true)).ToList();
   }
 
   public AgentAction GetRepeatAction() {

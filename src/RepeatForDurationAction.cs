@@ -78,9 +78,9 @@ public class RepeatForDurationAction : AgentAction {
     IntPtr[] items = null;
     Array.Resize(ref items, tmp.size);
     Marshal.Copy(tmp.items, items, 0, tmp.size);
-    // Elements are plain AgentAction wrappers, not concrete subclasses, so type checks and casts
-    // on them fail.
-    return items.Select(cPtr => new AgentAction(cPtr, true)).ToList();
+    // Elements are wrappers of their concrete AgentAction subclasses, so type checks and casts
+    // on them hold.
+    return items.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true)).ToList();
   }
 
   public AgentAction GetRepeatAction() {

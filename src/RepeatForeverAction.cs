@@ -78,9 +78,9 @@ public class RepeatForeverAction : AgentAction {
     // Resizing a null array allocates exactly size slots, so a size of zero gives an empty list.
     global::System.Array.Resize(ref array, arrayCSharpNativePtr.size);
     global::System.Runtime.InteropServices.Marshal.Copy(arrayCSharpNativePtr.items, array, 0, arrayCSharpNativePtr.size);	
-	// Each pointer is wrapped as a plain AgentAction with ownership on, not through
-	// instantiateConcreteAgentAction as GetChildAction does.
-	return new global::System.Collections.Generic.List<AgentAction>(global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(array, cPtr => new AgentAction(cPtr, true))));  }
+	// Each pointer is wrapped with ownership on, through instantiateConcreteAgentAction as
+	// GetChildAction does.
+	return new global::System.Collections.Generic.List<AgentAction>(global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(array, cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true))));  }
 
   public AgentAction GetRepeatAction() {
     AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.RepeatForeverAction_GetRepeatAction(swigCPtr), false);

@@ -77,7 +77,7 @@ public class RepeatUntilTimeAction : AgentAction {
 	global::System.IntPtr[] array = null;
     global::System.Array.Resize(ref array, arrayCSharpNativePtr.size);
     global::System.Runtime.InteropServices.Marshal.Copy(arrayCSharpNativePtr.items, array, 0, arrayCSharpNativePtr.size);	
-	return new global::System.Collections.Generic.List<AgentAction>(global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(array, cPtr => new AgentAction(cPtr, true))));  }
+	return new global::System.Collections.Generic.List<AgentAction>(global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(array, cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true))));  }
 
   public AgentAction GetRepeatAction() {
     // Returned with the ownership flag false, so the native repeat action stays with this object.

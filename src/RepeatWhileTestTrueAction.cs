@@ -74,8 +74,8 @@ public class RepeatWhileTestTrueAction : AgentAction {
     // list.
     global::System.Array.Resize(ref array, arrayCSharpNativePtr.size);
     global::System.Runtime.InteropServices.Marshal.Copy(arrayCSharpNativePtr.items, array, 0, arrayCSharpNativePtr.size);	
-	// Wrapped as base AgentAction with ownership on, not as the concrete subtype.
-	return new global::System.Collections.Generic.List<AgentAction>(global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(array, cPtr => new AgentAction(cPtr, true))));  }
+	// Wrapped as the concrete subtype with ownership on.
+	return new global::System.Collections.Generic.List<AgentAction>(global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(array, cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true))));  }
 
   public AgentAction GetRepeatAction() {
     AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.RepeatWhileTestTrueAction_GetRepeatAction(swigCPtr), false);

@@ -151,7 +151,7 @@ public class Server : NetworkObject {
     Marshal.Copy(ret.items, array, 0, ret.size);
     // Each wrapper is created with ownership true, so disposing a list element deletes that native
     // copy and does not affect the server's rules.
-    return array.Select(cPtr => new AgentTest(cPtr, true)).ToList();
+    return array.Select(cPtr => massmotionPINVOKE.instantiateConcreteAgentTest(cPtr, true)).ToList();
   }
 
 /// <summary>

@@ -81,10 +81,9 @@ namespace Pellenex.MassMotion {
             IntPtr[] ipArray = null;
             Array.Resize(ref ipArray, arrayStruct.size);
             Marshal.Copy(arrayStruct.items, ipArray, 0, arrayStruct.size);
-            // Items are plain Tally wrappers, not the concrete subclasses that GetChildTally
-            // returns. A cast such as "as SubtractTally" on them yields null. Each item owns its
-            // handle.
-            return ipArray.Select(cPtr => new Tally(cPtr, true)).ToList();
+            // Items are wrappers of the concrete subclasses that GetChildTally returns. Each item
+            // owns its handle.
+            return ipArray.Select(cPtr => massmotionPINVOKE.instantiateConcreteTally(cPtr, true)).ToList();
         }
     	  
         public Tally GetFirstTally() {

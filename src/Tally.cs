@@ -83,9 +83,9 @@ namespace Pellenex.MassMotion {
             IntPtr[] ipArray = null;
             Array.Resize(ref ipArray, arrayStruct.size);
             Marshal.Copy(arrayStruct.items, ipArray, 0, arrayStruct.size);
-            // Items are plain Tally wrappers whatever the child's kind, unlike GetChildTally. A
+            // Items are wrappers of the child's concrete kind, like GetChildTally. A
             // size of zero gives an empty list, and each item owns its handle.
-            return ipArray.Select(cPtr => new Tally(cPtr, true)).ToList();
+            return ipArray.Select(cPtr => massmotionPINVOKE.instantiateConcreteTally(cPtr, true)).ToList();
         }
     	
     	public List<Tally> GetAllNestedChildTallies() {
@@ -94,9 +94,9 @@ namespace Pellenex.MassMotion {
     		IntPtr[] ipArray = null;
     		Array.Resize(ref ipArray, arrayStruct.size);
     		Marshal.Copy(arrayStruct.items, ipArray, 0, arrayStruct.size);
-    		// Wrapped the same way as GetChildTallies: plain Tally items that each own their
+    		// Wrapped the same way as GetChildTallies: concrete Tally items that each own their
     		// handle, and an empty list when size is zero.
-    		return ipArray.Select(cPtr => new Tally(cPtr, true)).ToList();
+    		return ipArray.Select(cPtr => massmotionPINVOKE.instantiateConcreteTally(cPtr, true)).ToList();
     	}
     	
     }

@@ -78,9 +78,9 @@ public class Trigger : IDisposable {
     // Resizing a null array creates one of that size. A count of 0 therefore yields an empty list.
     Array.Resize(ref cObjs, unmanagedArray.size);
     Marshal.Copy(unmanagedArray.items, cObjs, 0, unmanagedArray.size);
-    // Unlike GetChildTriggerAt, each pointer is wrapped as a plain owning Trigger, so disposing an
-    // item deletes its native object.
-    return cObjs.Select(cPtr => new Trigger(cPtr, true)).ToList();
+    // Unlike GetChildTriggerAt, each pointer is wrapped as an owning concrete Trigger, so disposing
+    // an item deletes its native object.
+    return cObjs.Select(cPtr => massmotionPINVOKE.instantiateConcreteTrigger(cPtr, true)).ToList();
   }
 
   /// <summary>
@@ -92,7 +92,7 @@ public class Trigger : IDisposable {
     IntPtr[] cObjs = null;
     Array.Resize(ref cObjs, unmanagedArray.size);
     Marshal.Copy(unmanagedArray.items, cObjs, 0, unmanagedArray.size);
-    return cObjs.Select(cPtr => new Trigger(cPtr, true)).ToList();
+    return cObjs.Select(cPtr => massmotionPINVOKE.instantiateConcreteTrigger(cPtr, true)).ToList();
   }
 
   public bool IsInterval() {

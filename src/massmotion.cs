@@ -364,9 +364,9 @@ public class DivideTally : Tally {
     massmotionPINVOKE.SizedArray sizedArray = massmotionPINVOKE.DivideTally_GetChildTallies(swigCPtr);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     // Array.Resize on a null array allocates one of the requested size, and a size of zero gives
-    // an empty list. Each element is wrapped as a plain Tally rather than its concrete subtype,
+    // an empty list. Each element is wrapped as its concrete Tally subtype,
     // and each wrapper owns its handle.
-    System.IntPtr[] arr = null; System.Array.Resize(ref arr, sizedArray.size); Marshal.Copy(sizedArray.items, arr, 0, sizedArray.size); Marshal.FreeCoTaskMem(sizedArray.items); var ret = arr.Select((cPtr) => new Tally(cPtr, true)).ToList();
+    System.IntPtr[] arr = null; System.Array.Resize(ref arr, sizedArray.size); Marshal.Copy(sizedArray.items, arr, 0, sizedArray.size); Marshal.FreeCoTaskMem(sizedArray.items); var ret = arr.Select((cPtr) => massmotionPINVOKE.instantiateConcreteTally(cPtr, true)).ToList();
     return ret;
   }
 
@@ -527,9 +527,9 @@ public class DoUntilDurationEndsAction : AgentAction {
   public override System.Collections.Generic.List<AgentAction> GetChildActions() {
     massmotionPINVOKE.SizedArray sizedArray = massmotionPINVOKE.DoUntilDurationEndsAction_GetChildActions(swigCPtr);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
-    // Same conversion as GetChildTallies: the elements are plain AgentAction wrappers, and each
+    // Same conversion as GetChildTallies: the elements are concrete AgentAction wrappers, and each
     // one owns its handle.
-    System.IntPtr[] arr = null; System.Array.Resize(ref arr, sizedArray.size); Marshal.Copy(sizedArray.items, arr, 0, sizedArray.size); Marshal.FreeCoTaskMem(sizedArray.items); var ret = arr.Select((cPtr) => new AgentAction(cPtr, true)).ToList();
+    System.IntPtr[] arr = null; System.Array.Resize(ref arr, sizedArray.size); Marshal.Copy(sizedArray.items, arr, 0, sizedArray.size); Marshal.FreeCoTaskMem(sizedArray.items); var ret = arr.Select((cPtr) => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true)).ToList();
     return ret;
   }
 

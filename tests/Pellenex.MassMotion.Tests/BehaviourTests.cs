@@ -7,9 +7,11 @@ public class BehaviourTests {
     var filter = new AllOfFilter(new AllAgentsFilter(), AgentFilter.InArea(GlobalId.Generate()));
     var children = filter.GetChildFilters();
     Assert.Equal(new[] { AgentFilterTypeId.ALL_AGENTS, AgentFilterTypeId.IN_AREA }, children.Select(c => c.GetAgentFilterTypeId()));
+    Assert.IsType<InAreaFilter>(children[1]);
     Assert.IsType<AllOfFilter>(filter.Clone());
     var nested = new NotFilter(filter).GetAllNestedChildFilters();
     Assert.Equal(new[] { AgentFilterTypeId.ALL_OF, AgentFilterTypeId.ALL_AGENTS, AgentFilterTypeId.IN_AREA }, nested.Select(c => c.GetAgentFilterTypeId()));
+    Assert.IsType<AllOfFilter>(nested[0]);
   }
 
   [Fact]
