@@ -111,13 +111,13 @@ namespace Pellenex.MassMotion {
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
             // Array.Resize on a null reference allocates a new array of returnValue.size. A size
             // of 0 gives an empty list, and a negative size throws ArgumentOutOfRangeException.
-            IntPtr[] unmmanagedRet = null;
-            Array.Resize(ref unmmanagedRet, returnValue.size);
-            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
+            IntPtr[] unmanagedRet = null;
+            Array.Resize(ref unmanagedRet, returnValue.size);
+            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmanagedRet, 0, returnValue.size);
 
             // Each element is a wrapper of the concrete subclass, created with ownership true, as
             // GetChildFilter(i) gives a concrete-typed child.
-            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteAgentFilter(cPtr, true)).ToList();
+            return Enumerable.Select(unmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteAgentFilter(cPtr, true)).ToList();
     }
 
     

@@ -98,15 +98,15 @@ namespace Pellenex.MassMotion {
     public override List<AgentTest> GetChildTests() {
       massmotionPINVOKE.SizedArray returnValue = massmotionPINVOKE.AnyOfTest_GetChildTests(swigCPtr);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
-            IntPtr[] unmmanagedRet = null;
+            IntPtr[] unmanagedRet = null;
             // A size of 0 yields an empty array and list. A negative size throws from Array.Resize
             // before any copy happens.
-            Array.Resize(ref unmmanagedRet, returnValue.size);
-            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
+            Array.Resize(ref unmanagedRet, returnValue.size);
+            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmanagedRet, 0, returnValue.size);
 
             // The wrappers are concrete AgentTest subclasses, and each is created with ownership
             // true.
-            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteAgentTest(cPtr, true)).ToList();
+            return Enumerable.Select(unmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteAgentTest(cPtr, true)).ToList();
     }
 
     

@@ -89,15 +89,15 @@ namespace Pellenex.MassMotion {
     public virtual List<Transition> GetChildTransitions() {
       massmotionPINVOKE.SizedArray returnValue = massmotionPINVOKE.AnyOfTransition_GetChildTransitions(swigCPtr);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
-            IntPtr[] unmmanagedRet = null;
+            IntPtr[] unmanagedRet = null;
             // Array.Resize on a null array allocates returnValue.size slots. With size 0 the copy
             // is a no-op and the list is empty.
-            Array.Resize(ref unmmanagedRet, returnValue.size);
-            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
+            Array.Resize(ref unmanagedRet, returnValue.size);
+            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmanagedRet, 0, returnValue.size);
 
             // Elements are concrete Transition wrappers created with ownership true, the type that
             // GetChildTransition(i) returns.
-            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteTransition(cPtr, true)).ToList();
+            return Enumerable.Select(unmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteTransition(cPtr, true)).ToList();
     }
 
     

@@ -100,15 +100,15 @@ namespace Pellenex.MassMotion {
     public override List<Trigger> GetChildTriggers() {
       massmotionPINVOKE.SizedArray returnValue = massmotionPINVOKE.AnyOfTrigger_GetChildTriggers(swigCPtr);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
-            IntPtr[] unmmanagedRet = null;
+            IntPtr[] unmanagedRet = null;
             // A size of 0 gives an empty array and list. A negative size makes Array.Resize throw
             // ArgumentOutOfRangeException.
-            Array.Resize(ref unmmanagedRet, returnValue.size);
-            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
+            Array.Resize(ref unmanagedRet, returnValue.size);
+            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmanagedRet, 0, returnValue.size);
 
             // Each element is a Trigger wrapper with ownership true, of the concrete subclass
             // returned by GetChildTriggerAt.
-            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteTrigger(cPtr, true)).ToList();
+            return Enumerable.Select(unmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteTrigger(cPtr, true)).ToList();
     }
 
     

@@ -98,14 +98,14 @@ namespace Pellenex.MassMotion {
     public override List<AgentAction> GetChildActions() {
       massmotionPINVOKE.SizedArray returnValue = massmotionPINVOKE.ApplyActionAction_GetChildActions(swigCPtr);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
-            IntPtr[] unmmanagedRet = null;
+            IntPtr[] unmanagedRet = null;
             // A size of 0 gives an empty list. A negative size throws from Array.Resize.
-            Array.Resize(ref unmmanagedRet, returnValue.size);
-            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmmanagedRet, 0, returnValue.size);
+            Array.Resize(ref unmanagedRet, returnValue.size);
+            global::System.Runtime.InteropServices.Marshal.Copy(returnValue.items, unmanagedRet, 0, returnValue.size);
 
             // Concrete AgentAction wrappers with ownership true, the type GetAppliedAction and
             // GetChildAction return.
-            return Enumerable.Select(unmmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true)).ToList();
+            return Enumerable.Select(unmanagedRet, cPtr => massmotionPINVOKE.instantiateConcreteAgentAction(cPtr, true)).ToList();
     }
 
     

@@ -83,12 +83,12 @@ public class SeekAreaAction : AgentAction {
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     // Resizing a null array creates one of length ret.size, so a size of zero yields an empty
     // list.
-    nint[] __ = null;
-    global::System.Array.Resize(ref __, ret.size);
-    global::System.Runtime.InteropServices.Marshal.Copy(ret.items, __, 0, ret.size);
+    nint[] cPtrs = null;
+    global::System.Array.Resize(ref cPtrs, ret.size);
+    global::System.Runtime.InteropServices.Marshal.Copy(ret.items, cPtrs, 0, ret.size);
     global::System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ret.items);
     // Each returned GlobalId is created as owner of its native pointer.
-    return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(__, cPtr => new GlobalId(cPtr, true)));
+    return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(cPtrs, cPtr => new GlobalId(cPtr, true)));
   }
 
   public void SetLowestCostAreas(System.Collections.Generic.List<GlobalId> areaIds) {
@@ -121,12 +121,12 @@ public class SeekAreaAction : AgentAction {
   public System.Collections.Generic.List<double> GetManualWeights() {
     massmotionPINVOKE.SizedArray ret = massmotionPINVOKE.SeekAreaAction_GetManualWeights(swigCPtr);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
-    double[] __ = new double[ret.size];
-    System.Runtime.InteropServices.Marshal.Copy(ret.items, __, 0, ret.size);
+    double[] weights = new double[ret.size];
+    System.Runtime.InteropServices.Marshal.Copy(ret.items, weights, 0, ret.size);
     // The buffer is freed only after Marshal.Copy has taken the values; ret.items must not be read
     // after this.
     System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ret.items);
-    return new global::System.Collections.Generic.List<double>(__);
+    return new global::System.Collections.Generic.List<double>(weights);
   }
 
   public override AgentAction Clone() {

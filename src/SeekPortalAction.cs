@@ -81,12 +81,12 @@ public class SeekPortalAction : AgentAction {
     massmotionPINVOKE.SizedArray ret = massmotionPINVOKE.SeekPortalAction_GetPortals(swigCPtr);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
     // Resizing a null array allocates ret.size slots, so a size of zero gives an empty list.
-    nint[] __ = null;
-    global::System.Array.Resize(ref __, ret.size);
-    global::System.Runtime.InteropServices.Marshal.Copy(ret.items, __, 0, ret.size);
+    nint[] cPtrs = null;
+    global::System.Array.Resize(ref cPtrs, ret.size);
+    global::System.Runtime.InteropServices.Marshal.Copy(ret.items, cPtrs, 0, ret.size);
     global::System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ret.items);
     // Every GlobalId built here owns its native pointer.
-    return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(__, cPtr => new GlobalId(cPtr, true)));
+    return global::System.Linq.Enumerable.ToList(global::System.Linq.Enumerable.Select(cPtrs, cPtr => new GlobalId(cPtr, true)));
   }
 
   public void SetLowestCostPortals(System.Collections.Generic.List<GlobalId> portalIds) {
@@ -120,12 +120,12 @@ public class SeekPortalAction : AgentAction {
   public System.Collections.Generic.List<double> GetManualWeights() {
     massmotionPINVOKE.SizedArray ret = massmotionPINVOKE.SeekPortalAction_GetManualWeights(swigCPtr);
     if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
-    double[] __ = new double[ret.size];
-    System.Runtime.InteropServices.Marshal.Copy(ret.items, __, 0, ret.size);
+    double[] weights = new double[ret.size];
+    System.Runtime.InteropServices.Marshal.Copy(ret.items, weights, 0, ret.size);
     // The values are copied out before the buffer is freed, so ret.items is invalid after this
     // line.
     System.Runtime.InteropServices.Marshal.FreeCoTaskMem(ret.items);
-    return new global::System.Collections.Generic.List<double>(__);
+    return new global::System.Collections.Generic.List<double>(weights);
   }
 
   public override AgentAction Clone() {
