@@ -127,7 +127,7 @@ namespace Pellenex.MassMotion {
     public override AgentFilter GetChildFilter(int filterIndex) {
       // instantiateConcreteAgentFilter picks the concrete managed type and is given ownership
       // false. No index check is done on the managed side.
-      AgentFilter ret = (AgentFilter)massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AnyOfFilter_GetChildFilter(swigCPtr, filterIndex), false);
+      AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AnyOfFilter_GetChildFilter(swigCPtr, filterIndex), false);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -184,7 +184,7 @@ namespace Pellenex.MassMotion {
     public override AgentFilter Clone() {
       // The copy is wrapped through instantiateConcreteAgentFilter with ownership true, unlike
       // GetChildFilter.
-      AgentFilter ret = (AgentFilter)massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AnyOfFilter_Clone(swigCPtr), true);
+      AgentFilter ret = massmotionPINVOKE.instantiateConcreteAgentFilter(massmotionPINVOKE.AnyOfFilter_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

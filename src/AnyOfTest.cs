@@ -86,7 +86,7 @@ namespace Pellenex.MassMotion {
     public override AgentTest GetChildTest(int testIndex) {
       // Returned as the concrete AgentTest subclass with ownership false. The index is not
       // range-checked here.
-      AgentTest ret = (AgentTest)massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AnyOfTest_GetChildTest(swigCPtr, testIndex), false);
+      AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AnyOfTest_GetChildTest(swigCPtr, testIndex), false);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -152,7 +152,7 @@ namespace Pellenex.MassMotion {
     ///  
     public override AgentTest Clone() {
       // Goes through instantiateConcreteAgentTest, so the result is the concrete test type.
-      AgentTest ret = (AgentTest)massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AnyOfTest_Clone(swigCPtr), true);
+      AgentTest ret = massmotionPINVOKE.instantiateConcreteAgentTest(massmotionPINVOKE.AnyOfTest_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -107,7 +107,7 @@ namespace Pellenex.MassMotion {
     public virtual Transition GetChildTransition(int transitionIndex) {
       // Ownership false. The managed side does not check the index against
       // GetChildTransitionCount.
-      Transition ret = (Transition)massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.AnyOfTransition_GetChildTransition(swigCPtr, transitionIndex), false);
+      Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.AnyOfTransition_GetChildTransition(swigCPtr, transitionIndex), false);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -155,7 +155,7 @@ namespace Pellenex.MassMotion {
     public override Transition Clone() {
       // The copy is returned as its concrete Transition subclass via
       // instantiateConcreteTransition.
-      Transition ret = (Transition)massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.AnyOfTransition_Clone(swigCPtr), true);
+      Transition ret = massmotionPINVOKE.instantiateConcreteTransition(massmotionPINVOKE.AnyOfTransition_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

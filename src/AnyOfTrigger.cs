@@ -88,7 +88,7 @@ namespace Pellenex.MassMotion {
     public override Trigger GetChildTriggerAt(int triggerIndex) {
       // Wrapped as the concrete trigger type with ownership false. The index goes through without
       // a managed range check.
-      Trigger ret = (Trigger)massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AnyOfTrigger_GetChildTriggerAt(swigCPtr, triggerIndex), false);
+      Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AnyOfTrigger_GetChildTriggerAt(swigCPtr, triggerIndex), false);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -175,7 +175,7 @@ namespace Pellenex.MassMotion {
     ///  
     public override Trigger Clone() {
       // The copy comes back through instantiateConcreteTrigger as the concrete trigger type.
-      Trigger ret = (Trigger)massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AnyOfTrigger_Clone(swigCPtr), true);
+      Trigger ret = massmotionPINVOKE.instantiateConcreteTrigger(massmotionPINVOKE.AnyOfTrigger_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

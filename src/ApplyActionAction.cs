@@ -86,7 +86,7 @@ namespace Pellenex.MassMotion {
     ///  
     public override AgentAction GetChildAction(int actionIndex) {
       // Concrete-typed child with ownership false. The index is not checked on the managed side.
-      AgentAction ret = (AgentAction)massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ApplyActionAction_GetChildAction(swigCPtr, actionIndex), false);
+      AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ApplyActionAction_GetChildAction(swigCPtr, actionIndex), false);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -115,7 +115,7 @@ namespace Pellenex.MassMotion {
     public AgentAction GetAppliedAction() {
       // Wrapped via instantiateConcreteAgentAction with ownership false, so the result has the
       // applied action's concrete type.
-      AgentAction ret = (AgentAction)massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ApplyActionAction_GetAppliedAction(swigCPtr), false);
+      AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ApplyActionAction_GetAppliedAction(swigCPtr), false);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -140,7 +140,7 @@ namespace Pellenex.MassMotion {
     ///    Clones the action.
     ///  
     public override AgentAction Clone() {
-      AgentAction ret = (AgentAction)massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ApplyActionAction_Clone(swigCPtr), true);
+      AgentAction ret = massmotionPINVOKE.instantiateConcreteAgentAction(massmotionPINVOKE.ApplyActionAction_Clone(swigCPtr), true);
       if (massmotionPINVOKE.SWIGPendingException.Pending) throw massmotionPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
