@@ -72,9 +72,8 @@ namespace Pellenex.MassMotion {
 
         /// <summary>
         /// Every entry is built as a concrete AgentTest that owns its pointer and deletes it on
-        /// dispose or finalization, unlike GetChildTest. Entries go through
-        /// instantiateConcreteAgentTest. A size of 0 yields an empty list; a size of 3 copies three pointers into
-        /// three wrappers.
+        /// dispose or finalization, unlike GetChildTest. Entries go through instantiateConcreteAgentTest.
+        /// A size of 0 yields an empty list; a size of 3 copies three pointers into three wrappers.
         /// </summary>
         public virtual global::System.Collections.Generic.List<global::Pellenex.MassMotion.AgentTest> GetChildTests() {
             massmotionPINVOKE.SizedArray result = massmotionPINVOKE.AgentTest_GetChildTests(swigCPtr);
